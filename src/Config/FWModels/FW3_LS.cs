@@ -1,0 +1,100 @@
+namespace FWOperator.Config.FWModels
+{
+    /// <summary>
+    /// FW3-LS matches FW2-LD: external flowmeter shown, external pressure hidden, port settings in
+    /// advanced mode.
+    /// </summary>
+    class FW3_LS : FWModelConfigBase
+    {
+        public override string ToString()
+        {
+            return "FW3-LS";
+        }
+
+        /// <summary>
+        /// 外部流量計設定のVisible
+        /// </summary>
+        public override bool ExtFlowmeterConfigVisible
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 外部圧力調整設定のVisible
+        /// </summary>
+        public override bool ExtPsensorConfigVisible
+        {
+            get
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// SlaveAddressのVisible
+        /// </summary>
+        public override bool SlaveAddressVisible
+        {
+            // Calls ConfigUtil.GetConfig, so config must be loaded before this is read.
+            get
+            {
+                // 高度なモード
+                if (!ConfigUtil.GetConfig().IsAdvancedMode)
+                {
+                    return false;
+                }
+
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// BaudRateのVisible
+        /// </summary>
+        public override bool BaudRateVisible
+        {
+            get
+            {
+                // 高度なモード
+                if (!ConfigUtil.GetConfig().IsAdvancedMode)
+                {
+                    return false;
+                }
+
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Tuneの進行状況のVisible
+        /// </summary>
+        public override bool TuneProgressVisible
+        {
+            get
+            {
+                // 高度なモード
+                if (!ConfigUtil.GetConfig().IsAdvancedMode)
+                {
+                    return false;
+                }
+
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// 初期化グループのVisible
+        /// </summary>
+        public override bool InitializationGropuVisible
+        {
+            // Always shown for this model.
+            get
+            {
+                return true;
+            }
+        }
+    }
+}
