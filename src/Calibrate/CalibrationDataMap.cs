@@ -41,7 +41,7 @@ namespace FWOperator.Calibrate
     /// Columns are mapped by position, not header name, so reordering the CSV columns breaks
     /// reading.
     /// </summary>
-    public class CalibrationDataMap : CsvClassMap<CalibrationData>
+    public class CalibrationDataMap : ClassMap<CalibrationData>
     {
         public CalibrationDataMap()
         {

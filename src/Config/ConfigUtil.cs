@@ -92,6 +92,13 @@ namespace FWOperator.Config
         /// </summary>
         public static void Init()
         {
+            // 初回起動時は既定の設定を作成する
+            if (!File.Exists(FILE_PATH))
+            {
+                createDefaultConfig();
+                return;
+            }
+
             FileStream fileStream = null;
             try
             {

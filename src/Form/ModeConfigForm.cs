@@ -791,7 +791,7 @@ namespace FWOperator.Form
         /// Column order in the CSV: target flowrate at index 0, then correction rate and the three
         /// pulsation values.
         /// </summary>
-        private class FixedModeDataMap : CsvClassMap<FixedModeData>
+        private class FixedModeDataMap : ClassMap<FixedModeData>
         {
             public FixedModeDataMap()
             {

@@ -7,7 +7,7 @@ namespace FWOperator.Mode
     /// <summary>
     /// Maps ModeData to CSV by column position: Id in column 0, then Mode0 onward.
     /// </summary>
-    public class ModeDataMap: CsvClassMap<ModeData>
+    public class ModeDataMap: ClassMap<ModeData>
     {
         public ModeDataMap()
         {

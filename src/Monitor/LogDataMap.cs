@@ -7,7 +7,7 @@ namespace FWOperator.Monitor
     /// <summary>
     /// Column order of the log file; indices 5 to 10 carry the feedback values.
     /// </summary>
-    public class LogDataMap: CsvClassMap<LogData>
+    public class LogDataMap: ClassMap<LogData>
     {
         /// <summary>
         /// Read only when a map is constructed, so it must be set before the map is registered to

@@ -443,6 +443,7 @@ namespace FWOperator.Monitor
                     LogDataMap.IgnoreFeedbackLog = !config.EnabledFeedbackLog;
                     csv.Configuration.RegisterClassMap<LogDataMap>();
                     csv.WriteHeader<LogData>();
+                    csv.NextRecord();
 
                     // The loop runs measure() at least once before it checks for rotation, so
                     // every file holds at least one sample unless measuring stops first.
@@ -488,6 +489,7 @@ namespace FWOperator.Monitor
                                     logData.UpRate = status.ShapeTuneInfo[36];                                    
                                 }
                                 csv.WriteRecord(logData);
+                                csv.NextRecord();
                             }
                         }
                         else
@@ -605,7 +607,7 @@ namespace FWOperator.Monitor
     /// <summary>
     /// StatsData Map
     /// </summary>
-    public class StatsDataMap : CsvHelper.Configuration.CsvClassMap<StatsData>
+    public class StatsDataMap : CsvHelper.Configuration.ClassMap<StatsData>
     {
         /// <summary>
         /// constructor

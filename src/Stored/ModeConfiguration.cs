@@ -103,7 +103,7 @@ namespace FWOperator.Stored
     /// The CSV column indexes must match the infos Index values, or the display order and the file
     /// columns drift apart.
     /// </summary>
-    public class ModeConfigDataMap : CsvClassMap<ModeConfigData>
+    public class ModeConfigDataMap : ClassMap<ModeConfigData>
     {
         /// <summary>
         /// CSVレイアウトとの対応関係

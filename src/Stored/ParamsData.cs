@@ -12,7 +12,7 @@ namespace FWOperator.Stored
         }
     }
 
-    public class ParamsDataMap : CsvClassMap<ParamsData>
+    public class ParamsDataMap : ClassMap<ParamsData>
     {
         public ParamsDataMap()
         {

@@ -14,7 +14,7 @@ namespace FWOperator.Stored
         }
     }
 
-    public class PresetDataMap : CsvClassMap<PresetData>
+    public class PresetDataMap : ClassMap<PresetData>
     {
         public PresetDataMap()
         {

@@ -122,7 +122,7 @@ namespace FWOperator.Stored
     /// <summary>
     /// 波形系データのCSVクラスマップ
     /// </summary>
-    internal class SpeedConfigDataMap : CsvClassMap<SpeedConfigData>
+    internal class SpeedConfigDataMap : ClassMap<SpeedConfigData>
     {
         /// <summary>
         /// CSVレイアウトとの対応関係

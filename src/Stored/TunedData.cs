@@ -172,7 +172,7 @@ namespace FWOperator.Stored
     /// <summary>
     /// TunedDataのCSVクラスマップ
     /// </summary>
-    public class TunedDataMap : CsvClassMap<TunedData>
+    public class TunedDataMap : ClassMap<TunedData>
     {
         /// <summary>
         /// CSVレイアウトとの対応関係

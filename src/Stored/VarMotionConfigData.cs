@@ -332,7 +332,7 @@ namespace FWOperator.Stored {
     /// <summary>
     /// マッピングクラス
     /// </summary>
-    public class VarMotionConfigDataMap : CsvClassMap<VarMotionConfigData>
+    public class VarMotionConfigDataMap : ClassMap<VarMotionConfigData>
     {
         /// <summary>
         /// The columns are bound by position only, so the CSV must keep exactly this column order
