@@ -34,6 +34,7 @@ namespace FWOperator.FW
 
         public static bool IsDisconnectedByError = false;
         public static readonly int[] COMPATIBLE_MAJOR_VERSIONS = { 3, 170 };
+        public const int PARAMS_INDEX_FULLSCALE = (int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION;
         private const int RETRY_COUNT = 3;
 
         public static void Init(ConnectionInfo c)
@@ -260,9 +261,9 @@ namespace FWOperator.FW
 
         public static void StartSync()
         {
-            // Start is sent only from the INITIAL state. The next tick then re-reads holding
+            // Start is sent only from the STOPPED state. The next tick then re-reads holding
             // registers.
-            if (IsConnected && fwStatus.WingState == WingState.INITIAL)
+            if (IsConnected && fwStatus.WingState == WingState.STOPPED)
             {
                 connector.Start(info.SlaveAddress);
                 isHoldingRegisterUpdate = true;

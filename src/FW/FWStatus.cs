@@ -120,12 +120,12 @@ namespace FWOperator.FW
             get
             {
                 decimal Rate = 0;
-                // A zero PressWait scale would divide by zero, so the rate stays 0 instead.
-                if (Params[(int)FWConnectorExt.Params.PressWait] != 0)
+                // A zero DEGITAL_VALUE_RESOLUTION scale would divide by zero, so the rate stays 0 instead.
+                if (Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] != 0)
                 {
                     // The register is cast to Int16 so negative values keep their sign; it is a
-                    // ratio of PressWait scaled to the rated flow, e.g. 500 / 1000 * 2.5 = 1.25.
-                    Rate = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.TargetFlowrate] / Params[(int)FWConnectorExt.Params.PressWait] * FlowrateRatingUpper;
+                    // ratio of DEGITAL_VALUE_RESOLUTION scaled to the rated flow, e.g. 500 / 1000 * 2.5 = 1.25.
+                    Rate = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.TargetFlowrate] / Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] * FlowrateRatingUpper;
 
                     // Clamped into [FlowrateLower, FlowrateUpper]; unlike CurrentFlowrate, the
                     // target is never shown outside those limits.
@@ -146,11 +146,11 @@ namespace FWOperator.FW
             get
             {
                 decimal Rate = 0;
-                if (Params[(int)FWConnectorExt.Params.PressWait] != 0)
+                if (Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] != 0)
                 {
                     // Same scaling as the target, with no clamping, so out-of-range readings show
                     // as they are.
-                    Rate = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.CurrentFlowrate] / Params[(int)FWConnectorExt.Params.PressWait] * FlowrateRatingUpper;
+                    Rate = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.CurrentFlowrate] / Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] * FlowrateRatingUpper;
                 }
 
                 return Rate;
@@ -164,11 +164,11 @@ namespace FWOperator.FW
             get
             {
                 decimal Value = 0;
-                if (Params[(int)FWConnectorExt.Params.PressWait] != 0)
+                if (Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] != 0)
                 {
-                    // Pressure uses the same PressWait ratio but scales by the pressure rating
+                    // Pressure uses the same DEGITAL_VALUE_RESOLUTION ratio but scales by the pressure rating
                     // instead of the flow rating.
-                    Value = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.PText] / Params[(int)FWConnectorExt.Params.PressWait] * PressureRatingUpper;
+                    Value = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.PText] / Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] * PressureRatingUpper;
                 }
 
                 return Value;
@@ -185,11 +185,11 @@ namespace FWOperator.FW
             get
             {
                 decimal Value = 0;
-                if (Params[(int)FWConnectorExt.Params.PressWait] != 0)
+                if (Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] != 0)
                 {
                     // Pulsation scales by the pressure rating, not the flow rating, and reads 0
-                    // when PressWait is 0.
-                    Value = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.ActualFlowPulsation] / Params[(int)FWConnectorExt.Params.PressWait] * PressureRatingUpper;
+                    // when DEGITAL_VALUE_RESOLUTION is 0.
+                    Value = (decimal)(Int16)InputRegisters[(int)FWConnector.InputRegister.ActualFlowPulsation] / Params[(int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION] * PressureRatingUpper;
                 }
 
                 return Value;
@@ -231,7 +231,7 @@ namespace FWOperator.FW
             {
                 bool result = false;
                 // Both the enable and disable times must be nonzero.
-                if (HoldingRegisterInternals[(int)FWConnectorExt.HoldingRegisterInternal.PulsationStableEnableTime] > 0 && HoldingRegisterInternals[(int)FWConnectorExt.HoldingRegisterInternal.PulsationStableDisableTime] > 0)
+                if (HoldingRegisterInternals[(int)FWConnectorExt.HoldingRegisterInternal.PULSATION_FINE_TUNED] > 0 && HoldingRegisterInternals[(int)FWConnectorExt.HoldingRegisterInternal.PULSATION_FINE_TUNED_RELEASE] > 0)
                 {
                     result = true;
                 }
@@ -245,7 +245,7 @@ namespace FWOperator.FW
             get
             {
                 bool Unlocked = false;
-                if (Params[(int)FWConnectorExt.Params.ModeId] == 1)
+                if (Params[(int)FWConnectorExt.Params.MODBUS_WRITE_UNLOCK] == 1)
                 {
                     Unlocked = true;
                 }
@@ -287,7 +287,7 @@ namespace FWOperator.FW
             get
             {
                 bool WriteMode = false;
-                if (Params[(int)FWConnectorExt.Params.Mode] != 0)
+                if (Params[(int)FWConnectorExt.Params.IS_WRITE_MODE] != 0)
                 {
                     WriteMode = true;
                 }
@@ -341,10 +341,10 @@ namespace FWOperator.FW
             {
                 // Serial format: F, the last digit of FWType, a year letter, a month character,
                 // then a three-digit code.
-                string serial = "F" + (Params[(int)FWConnectorExt.Params.FWType] % 10).ToString();
+                string serial = "F" + (Params[(int)FWConnectorExt.Params.SERIAL_PRODUCT] % 10).ToString();
 
                 // パラメータ領域は年（2018年を起算）
-                int code = Params[(int)FWConnectorExt.Params.Year] - START_YEAR;
+                int code = Params[(int)FWConnectorExt.Params.SERIAL_YEAR] - START_YEAR;
 
                 // 基板の年コードに対応
                 code = code % 24;
@@ -365,7 +365,7 @@ namespace FWOperator.FW
                 string month = "";
 
                 // Months 1 to 9 are digits and 10 to 12 are X, Y, Z; any other value becomes 0.
-                int mon = Params[(int)FWConnectorExt.Params.Month];
+                int mon = Params[(int)FWConnectorExt.Params.SERIAL_MONTH];
                 if (mon > 0 && mon < 10)
                 {
                     month = mon.ToString();
@@ -389,7 +389,7 @@ namespace FWOperator.FW
 
                 // D3 pads to at least three digits, e.g. 7 gives 007, and larger codes are not
                 // cut.
-                string number = string.Format("{0:D3}", Params[(int)FWConnectorExt.Params.Code]);
+                string number = string.Format("{0:D3}", Params[(int)FWConnectorExt.Params.SERIAL_NUMBER]);
                 serial += checkdigit + month + number;
 
                 return serial;
@@ -400,7 +400,7 @@ namespace FWOperator.FW
         {
             get
             {
-                int value = InputRegisterInternals[(int)FWConnectorExt.InputRegisterInternal.FwVersion];
+                int value = InputRegisterInternals[(int)FWConnectorExt.InputRegisterInternal.VERSION];
 
                 // The register holds version times 100, e.g. 205 gives 2.05.
                 return (value / 100) + "." + string.Format("{0:D2}", value % 100);

@@ -449,8 +449,8 @@ namespace FWOperator.Form
             FWStatus fwStatus = FWController.GetFWStatus();
 
             // Presets are written only while the flow is waiting or zero-adjusting and the wing is
-            // closed; in any other state only the FWO_411 message appears.
-            if ((fwStatus.FlowState == global::FW.FWConnector.FlowState.WAIT || fwStatus.FlowState == global::FW.FWConnector.FlowState.ZERO_ADJUST) && fwStatus.WingState == global::FW.FWConnector.WingState.CLOSE)
+            // stopped; in any other state only the FWO_411 message appears.
+            if ((fwStatus.FlowState == global::FW.FWConnector.FlowState.WAIT || fwStatus.FlowState == global::FW.FWConnector.FlowState.ZERO_ADJUST) && fwStatus.WingState == global::FW.FWConnector.WingState.STOPPED)
             {
                 try
                 {
