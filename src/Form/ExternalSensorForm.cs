@@ -4,7 +4,7 @@ namespace FWOperator.Form
     using FWOperator.Config;
     using FWOperator.FW;
     using global::FW;
-    using global::FW.FWConnector;
+    using static global::FW.FWConnector;
     using ModbusMaster;
     using NLog;
     using System;
@@ -297,10 +297,10 @@ namespace FWOperator.Form
         {
             var st = FWController.GetFWStatus();
             // Sensor setup is written only while the flow is in WAIT or ZERO_ADJUST and the wing
-            // is closed. Any other state reports FWO_411 and writes nothing.
+            // is stopped. Any other state reports FWO_411 and writes nothing.
             if (st.FlowState == FlowState.WAIT || st.FlowState == FlowState.ZERO_ADJUST)
             {
-                if (st.WingState == WingState.Close)
+                if (st.WingState == WingState.STOPPED)
                 {
                     try
                     {

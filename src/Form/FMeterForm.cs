@@ -306,7 +306,7 @@ namespace FWOperator.Form
             // Writing is allowed only while the flow is waiting or zero-adjusting and the wing is
             // stopped.
             if (!((status.FlowState == global::FW.FWConnector.FlowState.WAIT || status.FlowState == global::FW.FWConnector.FlowState.ZERO_ADJUST)
-                && status.WingState == global::FW.FWConnector.WingState.STOP))
+                && status.WingState == global::FW.FWConnector.WingState.STOPPED))
             {
                 Frm.MessageBox.Show(Common.Messages.get("FWO_411"));
                 return;

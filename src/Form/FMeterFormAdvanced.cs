@@ -6,6 +6,7 @@ using ModbusMaster;
 using FWOperator.Config;
 using FWOperator.FW;
 using FWOperator.Common;
+using static FWOperator.FW.FWConnectorExt;
 
 namespace FWOperator.Form
 {
@@ -126,12 +127,12 @@ namespace FWOperator.Form
             if (!FWController.IsConnected) { return; }
 
             // 各値の更新
-            FormUtil.SetNumericUpDown(IntervallUpDown, holdRegs[(int)HoldingRegisterInternal.FMeterSamplingInterval]);
-            FormUtil.SetNumericUpDown(AverageCountUpDown, holdRegs[(int)HoldingRegisterInternal.FMeterAveCount]);
+            FormUtil.SetNumericUpDown(IntervallUpDown, holdRegs[(int)HoldingRegisterInternal.FMETER_AVE_INTERVAL]);
+            FormUtil.SetNumericUpDown(AverageCountUpDown, holdRegs[(int)HoldingRegisterInternal.FMETER_AVE_COUNT]);
 
             // A type ID that is not in FMeterTypes (for example 0) counts as "no external sensor"
             // and unchecks the box.
-            SensorType sensorType = getSensorType(FMeterTypes, holdRegs[(int)HoldingRegisterInternal.FMeterType]);
+            SensorType sensorType = getSensorType(FMeterTypes, holdRegs[(int)HoldingRegisterInternal.EXT_FMETER]);
 
             if (sensorType == null)
             {
@@ -153,10 +154,10 @@ namespace FWOperator.Form
 
             foreach (var rate in FMeterInfos)
             {
-                if (rate.UpperMilli == holdRegs[(int)HoldingRegisterInternal.FMeterRatingUpperMilli] &&
-                    rate.UpperMicro == holdRegs[(int)HoldingRegisterInternal.FMeterRatingUpperMicro] &&
-                    rate.LowerMilli == holdRegs[(int)HoldingRegisterInternal.FMeterRatingLowerMilli] &&
-                    rate.LowerMicro == holdRegs[(int)HoldingRegisterInternal.FMeterRatingLowerMicro])
+                if (rate.UpperMilli == holdRegs[(int)HoldingRegisterInternal.EXT_FMETER_RATING_UPPER_MILLI] &&
+                    rate.UpperMicro == holdRegs[(int)HoldingRegisterInternal.EXT_FMETER_RATING_UPPER_MICRO] &&
+                    rate.LowerMilli == holdRegs[(int)HoldingRegisterInternal.EXT_FMETER_RATING_LOWER_MILLI] &&
+                    rate.LowerMicro == holdRegs[(int)HoldingRegisterInternal.EXT_FMETER_RATING_LOWER_MICRO])
                 {
                     sensorRate = rate;
                     break;

@@ -62,7 +62,7 @@ namespace FWOperator.Form
         /// <returns>詳細モードの場合は、true。それ以外は、false。</returns>
         private bool isAdvancedMode()
         {
-            AppConfig config = ConfigUtil.GetConfig();
+            Config.Config config = ConfigUtil.GetConfig();
             // A missing Advanced section counts as not advanced.
             return config.Advanced != null && config.Advanced.Enabled;
         }

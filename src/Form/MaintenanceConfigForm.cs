@@ -3,7 +3,6 @@ using FWOperator.Config;
 using FWOperator.FW;
 using System;
 using System.Windows.Forms;
-using FWOperator.FW.Util;
 using NLog;
 using FWConnector = FW.FWConnector;
 using ModbusMaster;
@@ -225,10 +224,10 @@ namespace FWOperator.Form
         {
             var status = FWController.GetFWStatus();
             // Settings are written only while the flow state is WAIT or ZERO_ADJUST and the wing
-            // is CLOSE; in any other state nothing is sent and only the FWO_411 message is shown.
+            // is STOPPED; in any other state nothing is sent and only the FWO_411 message is shown.
             if ((status.FlowState == FWConnector.FlowState.WAIT ||
                 status.FlowState == FWConnector.FlowState.ZERO_ADJUST) &&
-                status.WingState == WingState.CLOSE)
+                status.WingState == FWConnector.WingState.STOPPED)
             {
                 // Write order is count high, count low, detect, release. The unchecked branches
                 // write zeros, which the device reads back as disabled.

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using NLog;
 using ModbusMaster;
 using FW;
+using static FW.FWConnector;
 
 using FWOperator.Common;
 using FWOperator.FW;
@@ -89,7 +90,7 @@ namespace FWOperator.Form
             FWStatus fwStatus = FWController.GetFWStatus();
 
             if((fwStatus.FlowState != FlowState.WAIT && fwStatus.FlowState != FlowState.ZERO_ADJUST)
-                || fwStatus.WingState != WingState.OPEN) 
+                || fwStatus.WingState != WingState.STOPPED) 
             {
                 MessageBox.Show(Messages.get("FWO_411"));
                 return;

@@ -218,10 +218,10 @@ namespace FWOperator.Form
     {
       var status = FWController.GetFWStatus();
       // Settings are written only while the flow is waiting or zero-adjusting and the wing is
-      // stopping; in any other state nothing is sent and only a message is shown.
+      // stopped; in any other state nothing is sent and only a message is shown.
       if ((status.FlowState == global::FW.FWConnector.FlowState.WAIT ||
         status.FlowState == global::FW.FWConnector.FlowState.ZERO_ADJUST)
-        && status.WingState == global::FW.FWConnector.WingState.IN_STOPPING
+        && status.WingState == global::FW.FWConnector.WingState.STOPPED
       )
       {
         try

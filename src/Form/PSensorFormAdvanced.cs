@@ -210,12 +210,12 @@ namespace FWOperator.Form
         {
             var fwStatus = FWController.GetFWStatus();
 
-            // Writing is allowed only in WAIT or ZERO_ADJUST with the wing open. In every other
+            // Writing is allowed only in WAIT or ZERO_ADJUST with the wing stopped. In every other
             // case the save falls through to the FWO_411 message.
             if (fwStatus.FlowState == global::FW.FWConnector.FlowState.WAIT ||
                 fwStatus.FlowState == global::FW.FWConnector.FlowState.ZERO_ADJUST)
             {
-                if (fwStatus.WingState == global::FW.FWConnector.WingState.OPEND)
+                if (fwStatus.WingState == global::FW.FWConnector.WingState.STOPPED)
                 {
                     try
                     {

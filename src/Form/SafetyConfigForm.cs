@@ -5,7 +5,6 @@ using ModbusMaster;
 using static FW.FWConnector;
 using FWOperator.Common;
 using FWOperator.FW;
-using static FWOperator.FW.FWUtil;
 
 namespace FWOperator.Form
 {
@@ -26,7 +25,7 @@ namespace FWOperator.Form
             var fws = FWController.GetFWStatus();
             // The designer maximum of 500 is replaced by the device parameter before any value is
             // loaded, so a stored pressure above 500 can still be shown.
-            this.PressureNumericUpDown.Maximum = fws.Params[(int)eParam.p_max];
+            this.PressureNumericUpDown.Maximum = fws.Params[(int)FWConnectorExt.Params.PSENSOR_RATING_UPPER];
             refreshView(fws.HoldingRegisterInternals);
         }
 
@@ -41,7 +40,7 @@ namespace FWOperator.Form
             if (FWController.IsConnected)
             {
                 // 過圧設定
-                if (regs[(int)eReg.SAFETY_SETTING_OVER_PRESSURE] == 0)
+                if (regs[(int)FWConnectorExt.HoldingRegisterInternal.SAFETY_PRESSURE] == 0)
                 {
                     PressureCheckBox.CheckState = CheckState.Unchecked;
                     PressureNumericUpDown.Enabled = false;
@@ -52,11 +51,11 @@ namespace FWOperator.Form
                     PressureNumericUpDown.Enabled = true;
                     // Only a nonzero register reaches here; a zero register leaves the previous
                     // control value in place and just disables it.
-                    FormUtil.SetNumericUpDown(PressureNumericUpDown, (decimal)regs[(int)eReg.SAFETY_SETTING_OVER_PRESSURE]);
+                    FormUtil.SetNumericUpDown(PressureNumericUpDown, (decimal)regs[(int)FWConnectorExt.HoldingRegisterInternal.SAFETY_PRESSURE]);
                 }
 
                 // 通水積算設定
-                if (regs[(int)eReg.SAFETY_SETTING_SECONDS] == 0)
+                if (regs[(int)FWConnectorExt.HoldingRegisterInternal.NOT_PASSING_WATER] == 0)
                 {
                     SecondsCheckBox.CheckState = CheckState.Unchecked;
                     SecondsUpDown.Enabled = false;
@@ -65,7 +64,7 @@ namespace FWOperator.Form
                 {
                     SecondsCheckBox.CheckState = CheckState.Checked;
                     SecondsUpDown.Enabled = true;
-                    FormUtil.SetNumericUpDown(SecondsUpDown, (decimal)regs[(int)eReg.SAFETY_SETTING_SECONDS]);
+                    FormUtil.SetNumericUpDown(SecondsUpDown, (decimal)regs[(int)FWConnectorExt.HoldingRegisterInternal.NOT_PASSING_WATER]);
                 }
             }
         }
@@ -111,12 +110,12 @@ namespace FWOperator.Form
         private void SaveButton_Click(object sender, EventArgs e)
         {
             var fws = FWController.GetFWStatus();
-            // 待機状態またはゼロ点調整状態で、実動作状態が正常運転のときのみ設定処理を行う
+            // 待機状態またはゼロ点調整状態で、実動作状態が停止のときのみ設定処理を行う
             if ((fws.FlowState == FlowState.WAIT || fws.FlowState == FlowState.ZERO_ADJUST)
-                && fws.WingState == WingState.NOT)
+                && fws.WingState == WingState.STOPPED)
             {
                 // 設定値
-                ushort[] settings = new ushort[(int)eReg.SAFETY_SETTING_SECONDS_STATUS - (int)eReg.SAFETY_SETTING_OVER_PRESSURE + 1];
+                ushort[] settings = new ushort[(int)FWConnectorExt.HoldingRegisterInternal.NOT_PASSING_WATER_RESERVED - (int)FWConnectorExt.HoldingRegisterInternal.SAFETY_PRESSURE + 1];
                 int settingPressure = 0;
                 if (PressureCheckBox.Checked)
                 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using NLog;
 using ModbusMaster;
 using FW;
+using static FW.FWConnector;
 
 using FWOperator.Common;
 using FWOperator.FW;
@@ -158,9 +159,9 @@ namespace FWOperator.Form
         {
             FWStatus fwStatus = FWController.GetFWStatus();
             
-            // Same state rule as the startup dialog: only WAIT or ZERO_ADJUST with the wing OPEN.
+            // Same state rule as the startup dialog: only WAIT or ZERO_ADJUST with the wing STOPPED.
             if ((fwStatus.FlowState != FlowState.WAIT && fwStatus.FlowState != FlowState.ZERO_ADJUST)
-                || fwStatus.WingState != WingState.OPEN) 
+                || fwStatus.WingState != WingState.STOPPED) 
             {
                 MessageBox.Show(Messages.get("FWO_411"));
                 return;

@@ -9,7 +9,7 @@ using ModbusMaster;
 using NLog;
 
 using FW;
-using FW.FWConnector;
+using static FW.FWConnector;
 
 using FWOperator.Common;
 using FWOperator.FW;
@@ -49,10 +49,10 @@ namespace FWOperator.Form
             FWStatus status = FWController.GetFWStatus();
 
             // 切断されていたら終了
-            if (!FWController.IsConnected || status.WingState != WingState.SUPPLYING)
+            if (!FWController.IsConnected || status.WingState != WingState.STOPPED)
             {
                 // Closing here ends the wizard as soon as the link drops or the wing leaves the
-                // supplying state, whatever step is shown.
+                // stopped state, whatever step is shown.
                 this.Close();
                 return;
             }
