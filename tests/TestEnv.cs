@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using FWOperator.Common;
 using Xunit;
 
@@ -28,6 +32,48 @@ namespace FWOperator.Tests
         /// </summary>
         public static void Init()
         {
+        }
+
+        /// <summary>
+        /// Runs the action, closing each message box it shows as a person would; returns their
+        /// texts.
+        /// </summary>
+        public static List<string> MessagesShownBy(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    // Mono's message box keeps its text in this field
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// Lets the forms' timers and events run for a while.
+        /// </summary>
+        public static void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         public static string ConfigFile => Path.Combine(Dir, "config.xml");
