@@ -174,7 +174,7 @@ namespace FWOperator
         }
 
         // 送風機接続
-        private void Connect(ConnectionInfo info)
+        internal static void Connect(ConnectionInfo info)
         {
             try
             {
