@@ -101,6 +101,11 @@ namespace FWOperator
             this.tableLayoutPanel.Controls.Add(this.ComPortCombo, 1, 0);
             this.tableLayoutPanel.Controls.Add(this.BaudrateCombo, 1, 2);
             this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             // 
             // ConnectionConfigForm
             // 
