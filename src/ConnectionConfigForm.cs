@@ -131,10 +131,8 @@ namespace FWOperator
             config.ComPort = info.ComPort;
             config.BaudRate = info.BaudRate;
             config.Parity = info.Parity.ToString();
-            // Write and read timeouts are assigned crosswise here, so each config timeout receives
-            // the other value from info.
-            config.WriteTimeout = info.ReadTimeout;
-            config.ReadTimeout = info.WriteTimeout;
+            config.WriteTimeout = info.WriteTimeout;
+            config.ReadTimeout = info.ReadTimeout;
             config.AutoConnect = info.IsAutoConnect;
             try
             {
