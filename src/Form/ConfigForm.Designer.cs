@@ -30,6 +30,57 @@ namespace FWOperator.Form
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Connection");
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Monitor");
+            System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("FW Operator", new System.Windows.Forms.TreeNode[] {
+            treeNode1,
+            treeNode2});
+            System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Mode");
+            System.Windows.Forms.TreeNode treeNode5 = new System.Windows.Forms.TreeNode("Stability");
+            System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Maintenance");
+            System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("Safety");
+            System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Other");
+            System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("Flowmeter");
+            System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("Pressure Sensor");
+            System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("Preset");
+            System.Windows.Forms.TreeNode treeNode12 = new System.Windows.Forms.TreeNode("Feedback", new System.Windows.Forms.TreeNode[] {
+            treeNode11});
+            System.Windows.Forms.TreeNode treeNode13 = new System.Windows.Forms.TreeNode("Advanced", new System.Windows.Forms.TreeNode[] {
+            treeNode9,
+            treeNode10,
+            treeNode12});
+            System.Windows.Forms.TreeNode treeNode14 = new System.Windows.Forms.TreeNode("FW", new System.Windows.Forms.TreeNode[] {
+            treeNode4,
+            treeNode5,
+            treeNode6,
+            treeNode7,
+            treeNode8,
+            treeNode13});
+            System.Windows.Forms.TreeNode treeNode15 = new System.Windows.Forms.TreeNode("Flowmeter (Internal)");
+            System.Windows.Forms.TreeNode treeNode16 = new System.Windows.Forms.TreeNode("Pressure Sensor (Internal)");
+            System.Windows.Forms.TreeNode treeNode17 = new System.Windows.Forms.TreeNode("Mode (Internal)");
+            System.Windows.Forms.TreeNode treeNode18 = new System.Windows.Forms.TreeNode("Speed");
+            System.Windows.Forms.TreeNode treeNode19 = new System.Windows.Forms.TreeNode("Variable Motion");
+            System.Windows.Forms.TreeNode treeNode20 = new System.Windows.Forms.TreeNode("Variable Motion CSV");
+            System.Windows.Forms.TreeNode treeNode21 = new System.Windows.Forms.TreeNode("Tuned Data");
+            System.Windows.Forms.TreeNode treeNode22 = new System.Windows.Forms.TreeNode("Parameters");
+            System.Windows.Forms.TreeNode treeNode23 = new System.Windows.Forms.TreeNode("Extended Parameters");
+            System.Windows.Forms.TreeNode treeNode24 = new System.Windows.Forms.TreeNode("D/A Adjustment");
+            System.Windows.Forms.TreeNode treeNode25 = new System.Windows.Forms.TreeNode("A/D Adjustment");
+            System.Windows.Forms.TreeNode treeNode26 = new System.Windows.Forms.TreeNode("All Parameters CSV");
+            System.Windows.Forms.TreeNode treeNode27 = new System.Windows.Forms.TreeNode("FW Internal", new System.Windows.Forms.TreeNode[] {
+            treeNode15,
+            treeNode16,
+            treeNode17,
+            treeNode18,
+            treeNode19,
+            treeNode20,
+            treeNode21,
+            treeNode22,
+            treeNode23,
+            treeNode24,
+            treeNode25,
+            treeNode26});
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ConfigForm));
             this.SplitContainer1 = new System.Windows.Forms.SplitContainer();
             this.ConfigTree = new System.Windows.Forms.TreeView();
@@ -105,10 +156,64 @@ namespace FWOperator.Form
             // 
             resources.ApplyResources(this.ConfigTree, "ConfigTree");
             this.ConfigTree.Name = "ConfigTree";
+            treeNode1.Name = "ConnectionNode";
+            treeNode1.Text = "Connection";
+            treeNode2.Name = "MonitorNode";
+            treeNode2.Text = "Monitor";
+            treeNode3.Name = "FWOperatorNode";
+            treeNode3.Text = "FW Operator";
+            treeNode4.Name = "ModeConfigNode";
+            treeNode4.Text = "Mode";
+            treeNode5.Name = "StableNode";
+            treeNode5.Text = "Stability";
+            treeNode6.Name = "MaintenanceNode";
+            treeNode6.Text = "Maintenance";
+            treeNode7.Name = "SafetyNode";
+            treeNode7.Text = "Safety";
+            treeNode8.Name = "OtherConfigNode";
+            treeNode8.Text = "Other";
+            treeNode9.Name = "FMeterNode";
+            treeNode9.Text = "Flowmeter";
+            treeNode10.Name = "PSensorNode";
+            treeNode10.Text = "Pressure Sensor";
+            treeNode11.Name = "PresetNode";
+            treeNode11.Text = "Preset";
+            treeNode12.Name = "FeedbackNode";
+            treeNode12.Text = "Feedback";
+            treeNode13.Name = "AdvancedNode";
+            treeNode13.Text = "Advanced";
+            treeNode14.Name = "FWNode";
+            treeNode14.Text = "FW";
+            treeNode15.Name = "FMeterAdvancedNode";
+            treeNode15.Text = "Flowmeter (Internal)";
+            treeNode16.Name = "PSensorAdvancedNode";
+            treeNode16.Text = "Pressure Sensor (Internal)";
+            treeNode17.Name = "ModeConfigInternalNode";
+            treeNode17.Text = "Mode (Internal)";
+            treeNode18.Name = "SpeedConfigNode";
+            treeNode18.Text = "Speed";
+            treeNode19.Name = "VarMotionConfigNode";
+            treeNode19.Text = "Variable Motion";
+            treeNode20.Name = "VarMotionConfigCSVNode";
+            treeNode20.Text = "Variable Motion CSV";
+            treeNode21.Name = "TunedDataNode";
+            treeNode21.Text = "Tuned Data";
+            treeNode22.Name = "ParamsNode";
+            treeNode22.Text = "Parameters";
+            treeNode23.Name = "ExtParamsNode";
+            treeNode23.Text = "Extended Parameters";
+            treeNode24.Name = "DAAdjustNode";
+            treeNode24.Text = "D/A Adjustment";
+            treeNode25.Name = "ADAdjustNode";
+            treeNode25.Text = "A/D Adjustment";
+            treeNode26.Name = "AllParamsCSVNode";
+            treeNode26.Text = "All Parameters CSV";
+            treeNode27.Name = "FWInternalNode";
+            treeNode27.Text = "FW Internal";
             this.ConfigTree.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("ConfigTree.Nodes"))),
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("ConfigTree.Nodes1"))),
-            ((System.Windows.Forms.TreeNode)(resources.GetObject("ConfigTree.Nodes2")))});
+            treeNode3,
+            treeNode14,
+            treeNode27});
             this.ConfigTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.ConfigTree_AfterSelect);
             // 
             // FMeterPanel
