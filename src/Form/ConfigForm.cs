@@ -89,7 +89,7 @@ namespace FWOperator.Form
             else
             {
                 // Tree lookups by key return null for a missing key. Every key used in these
-                // chains must exist in the tree loaded from resources, or this throws.
+                // chains must exist in the tree built in InitializeComponent, or this throws.
                 ConfigTree.Nodes["FWNode"].Nodes["AdvancedNode"].Nodes["FMeternode"].Remove();
             }
 
