@@ -253,7 +253,6 @@ namespace FWOperator.Form
             // 
             // UpdateTimer
             // 
-            this.UpdateTimer.Enabled = true;
             this.UpdateTimer.Tick += new System.EventHandler(this.UpdateTimer_Tick);
             // 
             // tableLayoutPanel1

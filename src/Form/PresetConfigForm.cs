@@ -84,6 +84,9 @@ namespace FWOperator.Form
             upRates[7] = UpRateUpDown8;
             upRates[8] = UpRateUpDown9;
             upRates[9] = UpRateUpDown10;
+            // The timer reads these arrays, so it starts only once they are filled. A page hosted
+            // in a hidden panel loads only when it is first shown.
+            UpdateTimer.Enabled = true;
 
             try
             {
@@ -467,7 +470,7 @@ namespace FWOperator.Form
         }
 
         /// <summary>
-        /// Runs repeatedly while the form is open. Fields are enabled up to the first row with
+        /// Runs repeatedly once the form has loaded. Fields are enabled up to the first row with
         /// upper bound -1 and disabled from that row on.
         /// </summary>
         private void UpdateTimer_Tick(object sender, EventArgs e)
