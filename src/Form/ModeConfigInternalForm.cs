@@ -141,13 +141,13 @@ namespace FWOperator.Form
                     for (int i=0; i<11; i++)
                     {
                         // Unlike Load, CSV import also overwrites the Id column.
-                        ModeConfigDataGrid[1, i].Value = datas[i].Id;
-                        ModeConfigDataGrid[2, i].Value = datas[i].SpeedConfigId;
-                        ModeConfigDataGrid[3, i].Value = datas[i].WingMotionId;
-                        ModeConfigDataGrid[4, i].Value = datas[i].ShapeDownId;
-                        ModeConfigDataGrid[5, i].Value = datas[i].ShapeUpId;
-                        ModeConfigDataGrid[6, i].Value = datas[i].TunedDataId;
-                        ModeConfigDataGrid[7, i].Value = datas[i].IsReadOnly;
+                        ModeConfigDataGrid[1, i].Value = (ushort)datas[i].Id;
+                        ModeConfigDataGrid[2, i].Value = (ushort)datas[i].SpeedConfigId;
+                        ModeConfigDataGrid[3, i].Value = (ushort)datas[i].WingMotionId;
+                        ModeConfigDataGrid[4, i].Value = (ushort)datas[i].ShapeDownId;
+                        ModeConfigDataGrid[5, i].Value = (ushort)datas[i].ShapeUpId;
+                        ModeConfigDataGrid[6, i].Value = (ushort)datas[i].TunedDataId;
+                        ModeConfigDataGrid[7, i].Value = (ushort)datas[i].IsReadOnly;
                     }
                 }
                 catch (Exception ex)
@@ -220,14 +220,15 @@ namespace FWOperator.Form
                 {
                     // Id (column 1) is kept as is; only the six setting columns are refreshed from
                     // the device, and the result must have at least 11 entries.
+                    // The bound columns are ushort, and Mono's grid sets a cell without converting.
                     for (int i=0; i<11; i++)
                     {
-                        ModeConfigDataGrid[2, i].Value = datas[i].SpeedConfigId;
-                        ModeConfigDataGrid[3, i].Value = datas[i].WingMotionId;
-                        ModeConfigDataGrid[4, i].Value = datas[i].ShapeDownId;
-                        ModeConfigDataGrid[5, i].Value = datas[i].ShapeUpId;
-                        ModeConfigDataGrid[6, i].Value = datas[i].TunedDataId;
-                        ModeConfigDataGrid[7, i].Value = datas[i].IsReadOnly;
+                        ModeConfigDataGrid[2, i].Value = (ushort)datas[i].SpeedConfigId;
+                        ModeConfigDataGrid[3, i].Value = (ushort)datas[i].WingMotionId;
+                        ModeConfigDataGrid[4, i].Value = (ushort)datas[i].ShapeDownId;
+                        ModeConfigDataGrid[5, i].Value = (ushort)datas[i].ShapeUpId;
+                        ModeConfigDataGrid[6, i].Value = (ushort)datas[i].TunedDataId;
+                        ModeConfigDataGrid[7, i].Value = (ushort)datas[i].IsReadOnly;
                     }
                 }
             }

@@ -223,7 +223,9 @@ namespace ModbusMaster
                     stream.Write(frame, 0, frame.Length);
                     stream.Flush();
                 }
-                catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+                // A stream closed meanwhile (Disconnect during a status update) throws
+                // NotSupportedException under Mono: a link error too.
+                catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is NotSupportedException)
                 {
                     throw new ModbusDataLinkException("Cannot write to the port: " + e.Message, e);
                 }
@@ -314,7 +316,7 @@ namespace ModbusMaster
                     pendingRead = null;
                     throw new ModbusDataLinkException("Cannot read from the port: " + e.InnerException.Message, e.InnerException);
                 }
-                catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+                catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is NotSupportedException)
                 {
                     throw new ModbusDataLinkException("Cannot read from the port: " + e.Message, e);
                 }
