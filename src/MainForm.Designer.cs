@@ -52,6 +52,7 @@ namespace FWOperator
             this.MeasureMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.MeasureStartMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.MeasureStopMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.SettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.StatusPanel = new System.Windows.Forms.Panel();
             this.StateLabel = new System.Windows.Forms.Label();
             this.StateText = new System.Windows.Forms.Label();
@@ -83,7 +84,8 @@ namespace FWOperator
             this.ConnectionMenu,
             this.OperationMenu,
             this.ZeroAdjustMenu,
-            this.MeasureMenu});
+            this.MeasureMenu,
+            this.SettingsMenu});
             resources.ApplyResources(this.MainMenu, "MainMenu");
             this.MainMenu.Name = "MainMenu";
             // 
@@ -187,6 +189,12 @@ namespace FWOperator
             this.MeasureStopMenu.Name = "MeasureStopMenu";
             resources.ApplyResources(this.MeasureStopMenu, "MeasureStopMenu");
             this.MeasureStopMenu.Click += new System.EventHandler(this.MeasureStopMenu_Click);
+            // 
+            // SettingsMenu
+            // 
+            this.SettingsMenu.Name = "SettingsMenu";
+            resources.ApplyResources(this.SettingsMenu, "SettingsMenu");
+            this.SettingsMenu.Click += new System.EventHandler(this.SettingsMenu_Click);
             // 
             // StatusPanel
             // 
@@ -375,6 +383,7 @@ namespace FWOperator
         private System.Windows.Forms.ToolStripMenuItem MeasureMenu;
         private System.Windows.Forms.ToolStripMenuItem MeasureStartMenu;
         private System.Windows.Forms.ToolStripMenuItem MeasureStopMenu;
+        private System.Windows.Forms.ToolStripMenuItem SettingsMenu;
         private System.Windows.Forms.Panel StatusPanel;
         private System.Windows.Forms.Label StateLabel;
         private System.Windows.Forms.Label StateText;

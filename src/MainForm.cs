@@ -101,6 +101,16 @@ namespace FWOperator
             }
         }
 
+        private void SettingsMenu_Click(object sender, EventArgs e)
+        {
+            // 設定画面は開くたびに作り直す (書き込み許可は作成時に読む)
+            using (var form = new ConfigForm())
+            {
+                form.ShowDialog(this);
+            }
+            updateView();
+        }
+
         private void StartMenu_Click(object sender, EventArgs e)
         {
             operate(() => FWController.StartSync());

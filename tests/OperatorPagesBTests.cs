@@ -69,7 +69,7 @@ namespace FWOperator.Tests
                 // 0.20 ~ 5 mL/min
                 Field<ComboBox>(page, "ExtFMeterRatingCombo").SelectedIndex = 3;
                 Assert.Equal(new[] { Messages.get("FWO_427", "Standard flow meter") }, Click(page, "SaveButton_Click"));
-                device.WaitFor("write ihr 6 = 0, 0, 1, 5, 0, 0, 1");
+                device.WaitFor("write ihr 6 = 100, 10, 1, 5, 0, 0, 1");
             }
         }
 

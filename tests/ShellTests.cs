@@ -52,6 +52,14 @@ namespace FWOperator.Tests
                 Assert.Equal(device.Concat(new[] { "FMeterNode", "FeedbackNode" }), TreeOf(FWModel.FW2_LD));
                 Assert.Equal(device.Concat(new[] { "FeedbackNode" }), TreeOf(FWModel.FW2_L));
                 Assert.Equal(device.Concat(new[] { "FMeterNode", "PSensorNode", "FeedbackNode" }), TreeOf(FWModel.FW2_S));
+
+                // service-engineer mode keeps the Preset node and adds the internal pages
+                ConfigUtil.GetConfig().Advanced = new AdvancedConfig { Enabled = true };
+                var advanced = TreeOf(FWModel.FW2_L);
+                ConfigUtil.GetConfig().Advanced = null;
+                Assert.Equal(device.Concat(new[] { "FeedbackNode", "PresetNode", "FWInternalNode", "FMeterAdvancedNode", "PSensorAdvancedNode",
+                    "ModeConfigInternalNode", "SpeedConfigNode", "VarMotionConfigNode", "VarMotionConfigCSVNode", "TunedDataNode", "ParamsNode",
+                    "ExtParamsNode", "DAAdjustNode", "ADAdjustNode", "AllParamsCSVNode" }), advanced);
             }
         }
 
