@@ -49,7 +49,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
             ChartArea area = ChartAreas[0];
             Graphics g = e.Graphics;
-            Rectangle plot = new Rectangle(70, 30, Math.Max(Width - 140, 10), Math.Max(Height - 80, 10));
+            Rectangle plot = new Rectangle(70, 44, Math.Max(Width - 140, 10), Math.Max(Height - 94, 10));
             g.DrawRectangle(Pens.Gray, plot);
 
             var all = Series.SelectMany(s => s.Points).ToList();
@@ -62,12 +62,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.DrawString(area.AxisX.Title, Font, Brushes.Black, plot.Left + plot.Width / 2 - 40, plot.Bottom + 18);
             g.DrawString(y[1].ToString("G4"), Font, Brushes.Black, 5, plot.Top);
             g.DrawString(y[0].ToString("G4"), Font, Brushes.Black, 5, plot.Bottom - 12);
-            g.DrawString(area.AxisY.Title, Font, Brushes.Black, 5, plot.Top + plot.Height / 2);
+            g.DrawString(area.AxisY.Title, Font, Brushes.Black, 5, plot.Top - 18);
             if (Series.Any(s => s.YAxisType == AxisType.Secondary))
             {
                 g.DrawString(y2[1].ToString("G4"), Font, Brushes.Black, plot.Right + 4, plot.Top);
                 g.DrawString(y2[0].ToString("G4"), Font, Brushes.Black, plot.Right + 4, plot.Bottom - 12);
-                g.DrawString(area.AxisY2.Title, Font, Brushes.Black, plot.Right + 4, plot.Top + plot.Height / 2);
+                g.DrawString(area.AxisY2.Title, Font, Brushes.Black, Width - 5 - g.MeasureString(area.AxisY2.Title, Font).Width, plot.Top - 18);
             }
 
             Color[] palette = { Color.RoyalBlue, Color.OrangeRed, Color.SeaGreen, Color.Goldenrod };
@@ -102,9 +102,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     string text = series.LegendText ?? series.Name;
                     using (var brush = new SolidBrush(color))
                     {
-                        g.FillRectangle(brush, legendX, 10, 12, 12);
+                        g.FillRectangle(brush, legendX, 6, 12, 12);
                     }
-                    g.DrawString(text, Font, Brushes.Black, legendX + 16, 9);
+                    g.DrawString(text, Font, Brushes.Black, legendX + 16, 5);
                     legendX += 30 + (int)g.MeasureString(text, Font).Width;
                 }
             }
