@@ -53,7 +53,7 @@ namespace FWOperator.Form
             // tableLayoutPanel1
             // 
             resources.ApplyResources(this.tableLayoutPanel1, "tableLayoutPanel1");
-            this.tableLayoutPanel1.Controls.Add(this.FlowrateDecreaseAlarmLabel, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.FlowrateDecreaseAlarmLabel, 2, 1);
             this.tableLayoutPanel1.Controls.Add(this.FlowrateDecreaseLabel, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.FlowDecreaseCheck, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.CurrentFlowDecreaseLabel, 1, 2);

@@ -82,7 +82,7 @@ namespace FWOperator.Form
         }
 
         /// <summary>
-        /// Saving is refused unless the flow state is WAIT or ZERO_ADJUST and the wing is OPEN;
+        /// Saving is refused unless the flow state is WAIT or ZERO_ADJUST and the wing is STOPPED;
         /// this check runs before the try, so it is shown as a message rather than caught.
         /// </summary>
         private void SaveButton_Click(object sender, EventArgs e)
