@@ -380,13 +380,9 @@ namespace FWOperator.Form
             FixedModeData fixedConfig; 
             try
             {
-                using (var reader = new CsvReader(new StreamReader(ofd.FileName)))
-                {
-                    reader.Configuration.RegisterClassMap<Stored.PresetDataMap>();
-                    // Only the first CSV record is used; any further rows are ignored. An empty
-                    // file makes the index throw, and that is reported by the general catch below.
-                    fixedConfig = reader.GetRecords<FixedModeData>().ToList()[0];
-                }
+                // Only the first CSV record is used; any further rows are ignored. An empty file
+                // makes the index throw, and that is reported by the general catch below.
+                fixedConfig = ReadCSV(ofd.FileName);
             }
             catch (FileNotFoundException exception)
             {
@@ -515,10 +511,7 @@ namespace FWOperator.Form
             {
                 try
                 {
-                    using (var writer = new CsvWriter(new StreamWriter(wfd.FileName)))
-                    {
-                        writer.WriteRecords(Config);
-                    }
+                    StoreCSV(Config, wfd.FileName);
                     MessageBox.Show(Messages.get("FWO_435", wfd.FileName));
                     logger.Info(Messages.get("FWO_435", wfd.FileName));
                 }
@@ -537,6 +530,23 @@ namespace FWOperator.Form
                     MessageBox.Show(Messages.get("FWO_111", wfd.FileName));
                     logger.Warn(Messages.get("FWO_111", wfd.FileName), exception);
                 }
+            }
+        }
+
+        internal static FixedModeData ReadCSV(string fileName)
+        {
+            using (var reader = new CsvReader(new StreamReader(fileName)))
+            {
+                reader.Configuration.RegisterClassMap<Stored.PresetDataMap>();
+                return reader.GetRecords<FixedModeData>().ToList()[0];
+            }
+        }
+
+        internal static void StoreCSV(List<FixedModeData> datas, string fileName)
+        {
+            using (var writer = new CsvWriter(new StreamWriter(fileName)))
+            {
+                writer.WriteRecords(datas);
             }
         }
 
@@ -628,7 +638,7 @@ namespace FWOperator.Form
             // 
             resources.ApplyResources(this.SelectMode, "SelectMode");
             this.SelectMode.Name = "SelectMode";
-            this.SelectMode.Text = "変更";
+            this.SelectMode.Text = "Switch";
             this.SelectMode.UseColumnTextForButtonValue = true;
             // 
             // idDataGridViewTextBoxColumn
@@ -649,7 +659,7 @@ namespace FWOperator.Form
             // 
             resources.ApplyResources(this.Tuning, "Tuning");
             this.Tuning.Name = "Tuning";
-            this.Tuning.Text = "保存";
+            this.Tuning.Text = "Save";
             this.Tuning.UseColumnTextForButtonValue = true;
             // 
             // SeparateSettingLabel
@@ -778,7 +788,7 @@ namespace FWOperator.Form
         /// <summary>
         /// One CSV row: target flowrate, correction rate and three pulsation values.
         /// </summary>
-        private class FixedModeData
+        internal class FixedModeData
         {
             public decimal TargetFlowrate { get; set; }
             public int FlowCorrectRate { get; set; }
