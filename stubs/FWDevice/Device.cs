@@ -414,6 +414,11 @@ namespace FWDevice
                 // TargetFlow shows as TargetFlowrate (input register 11).
                 status[11] = (ushort)value;
             }
+            else if (!isInternal && !isCoil && address == 5)
+            {
+                // ModeConfig switches the mode: it shows as ModeId (input register 37).
+                status[37] = (ushort)value;
+            }
         }
 
         private static byte StandardCode(byte functionCode)
