@@ -223,7 +223,8 @@ namespace ModbusMaster
                     stream.Write(frame, 0, frame.Length);
                     stream.Flush();
                 }
-                catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+                // Mono's FileStream throws NotSupportedException once another thread has closed it.
+                catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is NotSupportedException)
                 {
                     throw new ModbusDataLinkException("Cannot write to the port: " + e.Message, e);
                 }
@@ -314,7 +315,7 @@ namespace ModbusMaster
                     pendingRead = null;
                     throw new ModbusDataLinkException("Cannot read from the port: " + e.InnerException.Message, e.InnerException);
                 }
-                catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+                catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is NotSupportedException)
                 {
                     throw new ModbusDataLinkException("Cannot read from the port: " + e.Message, e);
                 }
