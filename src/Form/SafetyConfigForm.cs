@@ -132,7 +132,7 @@ namespace FWOperator.Form
                 // an enabled limit from being sent as zero.
                 settings[0] = (ushort)settingPressure;
                 // Slots 1 and 3 are always written as 0; the array spans
-                // SAFETY_SETTING_OVER_PRESSURE through SAFETY_SETTING_SECONDS_STATUS, so its
+                // SAFETY_PRESSURE through NOT_PASSING_WATER_RESERVED, so its
                 // layout must follow that register order.
                 settings[1] = 0;
                 int settingSeconds = 0;
