@@ -106,6 +106,15 @@ namespace FWOperator
             // 設定画面は開くたびに作り直す (書き込み許可は作成時に読む)
             using (var form = new ConfigForm())
             {
+                // Mono disables every other open form while a dialog runs, the pages inside this
+                // one too
+                form.Shown += (s, args) =>
+                {
+                    foreach (System.Windows.Forms.Form page in Application.OpenForms)
+                    {
+                        page.Enabled |= !page.TopLevel;
+                    }
+                };
                 form.ShowDialog(this);
             }
             updateView();
