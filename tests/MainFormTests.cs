@@ -170,6 +170,36 @@ namespace FWOperator.Tests
         }
 
         [Fact]
+        public void SettingsOpenOnTheMonitorPageWithItsControlsEnabled()
+        {
+            using (var device = new DeviceStandIn())
+            {
+                var form = Open(device);
+                bool isShown = false;
+                bool isEnabled = false;
+                var timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    var settings = Application.OpenForms.OfType<ConfigForm>().FirstOrDefault();
+                    if (settings != null && settings.Visible)
+                    {
+                        timer.Stop();
+                        var page = Application.OpenForms.OfType<MonitorConfigForm>().Single();
+                        isShown = page.Parent.Visible;
+                        isEnabled = page.Enabled;
+                        settings.Close();
+                    }
+                };
+                timer.Start();
+                Click(Get<ToolStripMenuItem>(form, "SettingsMenu"));
+                timer.Dispose();
+                Assert.True(isShown);
+                Assert.True(isEnabled);
+                Close(form);
+            }
+        }
+
+        [Fact]
         public void ClosingAsksFirst()
         {
             using (var device = new DeviceStandIn())
