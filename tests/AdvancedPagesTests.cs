@@ -125,6 +125,8 @@ namespace FWOperator.Tests
                 device.Set("ihr 1309 = 4");
                 Assert.Empty(Click(page, "LoadButton_Click"));
                 Assert.Equal("4", grid[3, 1].Value.ToString());
+                // a person can edit the cell
+                Assert.False(grid[6, 2].ReadOnly);
                 grid[6, 2].Value = (ushort)7;
                 device.Clear();
                 Assert.Empty(Click(page, "SaveButton_Click"));
@@ -193,6 +195,8 @@ namespace FWOperator.Tests
                 Assert.Empty(Click(page, "LoadButton_Click"));
                 // FMETER_CONST_B is signed
                 Assert.Equal("-1", grid[1, 19].Value.ToString());
+                // a person can edit the cell
+                Assert.False(grid[1, 4].ReadOnly);
                 grid[1, 4].Value = 8;
                 device.Clear();
                 Assert.Empty(Click(page, "SaveButton_Click"));
@@ -224,6 +228,8 @@ namespace FWOperator.Tests
                 device.Set("ihr 2001 = 300");
                 Assert.Empty(Click(page, "LoadButton_Click"));
                 Assert.Equal("300", grid[1, 1].Value.ToString());
+                // a person can edit the cell
+                Assert.False(grid[1, 31].ReadOnly);
                 grid[1, 31].Value = 2;
                 device.Clear();
                 Assert.Empty(Click(page, "SaveButton_Click"));

@@ -98,7 +98,8 @@ namespace FWOperator.Form
                     // order: 0 Name, 1 Id, 2 SpeedConfigId, 3 WingMotionId, 4 ShapeDownId, 5
                     // ShapeUpId, 6 TunedDataId, 7 IsReadOnly. All column indices used elsewhere in
                     // this form depend on that order.
-                    this.ModeConfigDataGrid.DataSource = items;
+                    // A BindingList lets the grid edit the rows under Mono too; a List binds read-only there.
+                    this.ModeConfigDataGrid.DataSource = new System.ComponentModel.BindingList<ModeConfigItem>(items);
                     // Column 1 is Id, which identifies the mode slot and stays fixed during grid
                     // editing.
                     this.ModeConfigDataGrid.Columns[1].ReadOnly = true;
