@@ -93,7 +93,7 @@ namespace FWOperator.Form
                 items.Add(new ParamItem() { Name = Enum.GetName(typeof(ExtParams), i), Value = val });
             }
             // A BindingList lets the grid edit the rows under Mono too; a List binds read-only there.
-            ExtParamsDataGrid.DataSource = new System.ComponentModel.BindingList<ParamItem>(items);
+            ExtParamsDataGrid.DataSource = new System.ComponentModel.BindingList<ParamItem>(items) { AllowNew = false, AllowRemove = false };
             // The Name column is read-only so only values can be edited; CellClick then starts
             // editing on a single click.
             ExtParamsDataGrid.Columns[0].ReadOnly = true;

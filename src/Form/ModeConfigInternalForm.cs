@@ -99,7 +99,7 @@ namespace FWOperator.Form
                     // ShapeUpId, 6 TunedDataId, 7 IsReadOnly. All column indices used elsewhere in
                     // this form depend on that order.
                     // A BindingList lets the grid edit the rows under Mono too; a List binds read-only there.
-                    this.ModeConfigDataGrid.DataSource = new System.ComponentModel.BindingList<ModeConfigItem>(items);
+                    this.ModeConfigDataGrid.DataSource = new System.ComponentModel.BindingList<ModeConfigItem>(items) { AllowNew = false, AllowRemove = false };
                     // Column 1 is Id, which identifies the mode slot and stays fixed during grid
                     // editing.
                     this.ModeConfigDataGrid.Columns[1].ReadOnly = true;

@@ -164,7 +164,7 @@ namespace FWOperator.Form
             }
             // データグリッドビュー
             // A BindingList lets the grid edit the rows under Mono too; a List binds read-only there.
-            ParamsDataGrid.DataSource = new System.ComponentModel.BindingList<ParamItem>(items);
+            ParamsDataGrid.DataSource = new System.ComponentModel.BindingList<ParamItem>(items) { AllowNew = false, AllowRemove = false };
             // Column 0 holds the parameter name and stays fixed. Only the value column can be
             // edited.
             ParamsDataGrid.Columns[0].ReadOnly = true;
