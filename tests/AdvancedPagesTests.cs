@@ -160,6 +160,7 @@ namespace FWOperator.Tests
                 Assert.Equal(1.5, chart.Series["CheckPointsL"].Points[0].YValues[0]);
                 Assert.Equal(340, chart.Series["CheckPointsR"].Points.Last().XValue);
 
+                Assert.False(Get<DataGridView>(page, "UphillDataGrid")[1, 1].ReadOnly);
                 Get<DataGridView>(page, "UphillDataGrid")[1, 1].Value = 1.25M;
                 device.Clear();
                 Assert.Empty(Click(page, "CPSaveButton_Click"));

@@ -80,14 +80,15 @@ namespace FWOperator.Form
                 }
             }
 
-            DownhillDataGrid.DataSource = DownCPS;
+            // BindingLists let the grids edit the rows under Mono too; a List binds read-only there.
+            DownhillDataGrid.DataSource = new System.ComponentModel.BindingList<CheckPoint>(DownCPS) { AllowNew = false, AllowRemove = false };
             // Downhill angles come only from the device through updateCPChart. The user edits just
             // the rates.
             DownhillDataGrid.Columns[0].ReadOnly = true;
 
-            UphillDataGrid.DataSource = UpCPS;
+            UphillDataGrid.DataSource = new System.ComponentModel.BindingList<CheckPoint>(UpCPS) { AllowNew = false, AllowRemove = false };
 
-            HillDataGrid.DataSource = HillCPS;
+            HillDataGrid.DataSource = new System.ComponentModel.BindingList<CheckPoint>(HillCPS) { AllowNew = false, AllowRemove = false };
         }
 
         /// <summary>
