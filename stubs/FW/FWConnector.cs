@@ -192,9 +192,8 @@ namespace FW
 
         public void Close()
         {
-            FileStream s = stream;
             stream = null;
-            s.Close();
+            modbus.Close();
         }
 
         public ushort[] GetInputRegisters(byte slave)

@@ -52,6 +52,18 @@ namespace ModbusMaster
         }
 
         /// <summary>
+        /// Closes the stream once no request is under way, so no other thread writes to it while
+        /// it closes.
+        /// </summary>
+        public void Close()
+        {
+            lock (sync)
+            {
+                stream.Close();
+            }
+        }
+
+        /// <summary>
         /// Reads registers with a read-holding (0x03) or read-input (0x04) layout code. A frame
         /// carries at most 125 registers, so a longer read is made in several requests.
         /// </summary>
