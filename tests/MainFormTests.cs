@@ -14,11 +14,6 @@ namespace FWOperator.Tests
 {
     public class MainFormTests
     {
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private static void Click(ToolStripMenuItem item)
         {
             item.PerformClick();
@@ -51,17 +46,17 @@ namespace FWOperator.Tests
                 var form = Open(device);
                 Assert.True(FWController.IsConnected);
                 Assert.Contains("3.12", form.Text);
-                Assert.Equal("Stopped", Get<Label>(form, "StateText").Text);
-                Assert.Equal("1.250 mL/min", Get<Label>(form, "FlowrateText").Text);
-                Assert.Equal("150.0 kPa", Get<Label>(form, "PressureText").Text);
+                Assert.Equal("Stopped", TestEnv.Field<Label>(form, "StateText").Text);
+                Assert.Equal("1.250 mL/min", TestEnv.Field<Label>(form, "FlowrateText").Text);
+                Assert.Equal("150.0 kPa", TestEnv.Field<Label>(form, "PressureText").Text);
 
                 device.Set("ir 3 = 2");
                 TestEnv.Pump(300);
-                Assert.Equal("Running", Get<Label>(form, "StateText").Text);
+                Assert.Equal("Running", TestEnv.Field<Label>(form, "StateText").Text);
 
                 device.Kill();
                 TestEnv.Pump(3000);
-                Assert.Equal("Disconnected", Get<Label>(form, "StateText").Text);
+                Assert.Equal("Disconnected", TestEnv.Field<Label>(form, "StateText").Text);
                 Close(form);
             }
         }
@@ -87,19 +82,19 @@ namespace FWOperator.Tests
             {
                 var form = Open(device);
                 device.Clear();
-                Click(Get<ToolStripMenuItem>(form, "CWMenu"));
+                Click(TestEnv.Field<ToolStripMenuItem>(form, "CWMenu"));
                 device.WaitFor("write coil 2");
-                Click(Get<ToolStripMenuItem>(form, "StartMenu"));
+                Click(TestEnv.Field<ToolStripMenuItem>(form, "StartMenu"));
                 device.WaitFor("write coil 0");
 
                 device.Set("ir 3 = 2");
                 TestEnv.Pump(300);
-                Assert.False(Get<ToolStripMenuItem>(form, "StartMenu").Enabled);
-                Assert.False(Get<ToolStripMenuItem>(form, "TubeReleaseMenu").Enabled);
-                Assert.True(Get<Button>(form, "StopButton").Enabled);
+                Assert.False(TestEnv.Field<ToolStripMenuItem>(form, "StartMenu").Enabled);
+                Assert.False(TestEnv.Field<ToolStripMenuItem>(form, "TubeReleaseMenu").Enabled);
+                Assert.True(TestEnv.Field<Button>(form, "StopButton").Enabled);
 
                 // the mode can't be switched while running
-                var combo = Get<ComboBox>(form, "ModeCombo");
+                var combo = TestEnv.Field<ComboBox>(form, "ModeCombo");
                 combo.SelectedIndex = 3;
                 var shown = TestEnv.MessagesShownBy(() => form.GetType().GetMethod("ModeCombo_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { combo, EventArgs.Empty }));
                 Assert.Equal(new[] { "<FWO_411> This cannot be done in the current device state." }, shown);
@@ -114,7 +109,7 @@ namespace FWOperator.Tests
             {
                 var form = Open(device);
                 // 2.5 mL/min rating without flow tuning: at most 2.75, which is 1100 of 1000
-                FormUtil.SetNumericUpDown(Get<NumericUpDown>(form, "TargetFlowrateUpDown"), 99m);
+                FormUtil.SetNumericUpDown(TestEnv.Field<NumericUpDown>(form, "TargetFlowrateUpDown"), 99m);
                 Assert.Contains("1100", device.WaitFor("write hr 4"));
                 Close(form);
             }
@@ -129,12 +124,12 @@ namespace FWOperator.Tests
                 measurement.IsAutoLogging = true;
                 measurement.LogFolder = Path.Combine(TestEnv.Dir, "log" + DateTime.Now.Ticks);
                 var form = Open(device);
-                Click(Get<ToolStripMenuItem>(form, "MeasureStartMenu"));
+                Click(TestEnv.Field<ToolStripMenuItem>(form, "MeasureStartMenu"));
                 TestEnv.Pump(1000);
-                Click(Get<ToolStripMenuItem>(form, "MeasureStopMenu"));
+                Click(TestEnv.Field<ToolStripMenuItem>(form, "MeasureStopMenu"));
                 TestEnv.Pump(500);
 
-                int points = Get<Chart>(form, "MonitorChart").Series["Flowrate"].Points.Count;
+                int points = TestEnv.Field<Chart>(form, "MonitorChart").Series["Flowrate"].Points.Count;
                 Assert.True(points > 3);
                 string[] lines = File.ReadAllLines(Directory.GetFiles(measurement.LogFolder).Single());
                 Assert.StartsWith("Time,ElapsedTime,TargetFlowrate,Flowrate,Pressure", lines[0]);
@@ -152,16 +147,16 @@ namespace FWOperator.Tests
                 var wizard = new ZeroAdjustForm();
                 wizard.Show();
                 TestEnv.Pump(200);
-                var next = Get<Button>(wizard, "NextButton");
+                var next = TestEnv.Field<Button>(wizard, "NextButton");
                 next.PerformClick();
                 next.PerformClick();
                 device.WaitFor("write coil 5");
                 device.Set("ir 9 = 1");
                 TestEnv.Pump(300);
-                Assert.Equal("Zero adjustment in progress.", Get<Label>(wizard, "Message1Label").Text);
+                Assert.Equal("Zero adjustment in progress.", TestEnv.Field<Label>(wizard, "Message1Label").Text);
                 device.Set("ir 9 = 3");
                 TestEnv.Pump(300);
-                Assert.Equal("Zero adjustment finished.", Get<Label>(wizard, "Message1Label").Text);
+                Assert.Equal("Zero adjustment finished.", TestEnv.Field<Label>(wizard, "Message1Label").Text);
 
                 device.Set("ir 3 = 2");
                 TestEnv.Pump(300);
@@ -191,7 +186,7 @@ namespace FWOperator.Tests
                     }
                 };
                 timer.Start();
-                Click(Get<ToolStripMenuItem>(form, "SettingsMenu"));
+                Click(TestEnv.Field<ToolStripMenuItem>(form, "SettingsMenu"));
                 timer.Dispose();
                 Assert.True(isShown);
                 Assert.True(isEnabled);

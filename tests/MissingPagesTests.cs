@@ -15,32 +15,9 @@ namespace FWOperator.Tests
     /// </summary>
     public class MissingPagesTests
     {
-        /// <summary>
-        /// Hosts the page as ConfigForm.CreatePanel does, which runs its Load.
-        /// </summary>
-        private static System.Windows.Forms.Form Host(System.Windows.Forms.Form page)
-        {
-            var host = new System.Windows.Forms.Form { Width = 900, Height = 650 };
-            var panel = new Panel { Dock = DockStyle.Fill };
-            host.Controls.Add(panel);
-            page.TopLevel = false;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Visible = true;
-            page.Dock = DockStyle.Fill;
-            panel.Controls.Add(page);
-            host.Show();
-            TestEnv.Pump(200);
-            return host;
-        }
-
-        private static T Field<T>(object page, string name)
-        {
-            return (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-        }
-
         private static void Click(object page, string button)
         {
-            Field<Button>(page, button).PerformClick();
+            TestEnv.Field<Button>(page, button).PerformClick();
         }
 
         /// <summary>
@@ -87,9 +64,9 @@ namespace FWOperator.Tests
         {
             using (var device = new DeviceStandIn().Connect())
             using (var page = new SpeedConfigForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                var grid = Field<DataGridView>(page, "SpeedConfigDataGrid");
+                var grid = TestEnv.Field<DataGridView>(page, "SpeedConfigDataGrid");
                 Assert.Equal(10, grid.RowCount);
                 Type(grid, 9, 2, "-7");
                 Click(page, "SaveButton");
@@ -106,9 +83,9 @@ namespace FWOperator.Tests
         {
             using (var device = new DeviceStandIn().Connect())
             using (var page = new TunedDataForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                var grid = Field<DataGridView>(page, "TunedDataGrid");
+                var grid = TestEnv.Field<DataGridView>(page, "TunedDataGrid");
                 Assert.Equal(11, grid.RowCount);
                 Type(grid, 4, 10, "-3");
                 Click(page, "SaveButton");
@@ -125,9 +102,9 @@ namespace FWOperator.Tests
         {
             using (var device = new DeviceStandIn("ihr 322 = 1500").Connect())
             using (var page = new VarMotionConfigCSVForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                var grid = Field<DataGridView>(page, "VarMotionConfigDataGrid");
+                var grid = TestEnv.Field<DataGridView>(page, "VarMotionConfigDataGrid");
                 Assert.Equal(8, grid.RowCount);
                 // config 2 at 200 + 2 * 58, register 6: HillTopRate
                 Assert.Equal((ushort)1500, grid[6, 2].Value);
@@ -149,12 +126,12 @@ namespace FWOperator.Tests
         {
             using (var device = new DeviceStandIn("ihr 134 = 4000", "ihr 135 = 800", "ihr 5 = 1").Connect())
             using (var page = new DAAdjustForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                var grid = Field<DataGridView>(page, "OutputDataGrid");
+                var grid = TestEnv.Field<DataGridView>(page, "OutputDataGrid");
                 Assert.Equal(4000, grid[1, 0].Value);
                 Assert.Equal(800, grid[2, 0].Value);
-                Assert.Equal(1m, Field<NumericUpDown>(page, "ModeUpDown").Value);
+                Assert.Equal(1m, TestEnv.Field<NumericUpDown>(page, "ModeUpDown").Value);
 
                 Type(grid, 1, 1, "3900");
                 Type(grid, 2, 1, "790");
@@ -162,7 +139,7 @@ namespace FWOperator.Tests
                 Assert.EndsWith("= 4000, 800", device.WaitFor("write ihr 134 ="));
                 Assert.EndsWith("= 3900, 790", device.WaitFor("write ihr 136 ="));
 
-                Field<NumericUpDown>(page, "ModeUpDown").Value = 2;
+                TestEnv.Field<NumericUpDown>(page, "ModeUpDown").Value = 2;
                 Click(page, "ModeButton");
                 device.WaitFor("write ihr 5 = 2");
             }
@@ -173,9 +150,9 @@ namespace FWOperator.Tests
         {
             using (var device = new DeviceStandIn("iir 15 = 1234", "iir 17 = 2345", "ihr 126 = 65531").Connect())
             using (var page = new ADAdjustForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                var grid = Field<DataGridView>(page, "InputDataGrid");
+                var grid = TestEnv.Field<DataGridView>(page, "InputDataGrid");
                 Assert.Equal("ANALOG_FMETER", grid[0, 0].Value);
                 Assert.Equal(1234, grid[1, 0].Value);
                 Assert.Equal("ANALOG_PSENSOR", grid[0, 2].Value);
@@ -200,23 +177,23 @@ namespace FWOperator.Tests
             Directory.CreateDirectory(folder);
             using (var device = new DeviceStandIn("ihr 1090 = 77").Connect())
             using (var page = new AllParamsCSVForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
                 // as FolderButton leaves it: the chosen folder without a separator at its end
-                Field<TextBox>(page, "FolderTextBox").Text = folder;
+                TestEnv.Field<TextBox>(page, "FolderTextBox").Text = folder;
                 var store = page.GetType().GetMethod("StoreButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 Assert.Equal(new[] { "保存しました" }, AnsweringOK(() => store.Invoke(page, new object[] { null, EventArgs.Empty })));
                 foreach (var name in new[] { "Preset", "ModeConfig", "Speed", "VarMotionConfig", "TunedData", "Params", "ExtParams" })
                 {
                     Assert.True(File.Exists(Path.Combine(folder, name + ".csv")), name);
-                    Assert.Equal("保存成功", Field<Label>(page, name + "StateLabel").Text);
+                    Assert.Equal("保存成功", TestEnv.Field<Label>(page, name + "StateLabel").Text);
                 }
 
                 device.Set("ihr 1090 = 5");
                 var read = page.GetType().GetMethod("ReadButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 var texts = AnsweringOK(() => read.Invoke(page, new object[] { null, EventArgs.Empty }));
                 Assert.Equal("読み込みました", texts.Last());
-                Assert.Equal("読み込み成功", Field<Label>(page, "TunedDataStateLabel").Text);
+                Assert.Equal("読み込み成功", TestEnv.Field<Label>(page, "TunedDataStateLabel").Text);
                 Assert.Equal(77, TunedDataForm.LoadParams()[10].Id);
             }
         }

@@ -19,11 +19,11 @@ namespace FWOperator.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        private readonly List<System.Windows.Forms.Form> windows = new List<System.Windows.Forms.Form>();
+        private readonly List<System.Windows.Forms.Form> pages = new List<System.Windows.Forms.Form>();
 
         public void Dispose()
         {
-            windows.ForEach(w => w.Close());
+            pages.ForEach(p => p.Dispose());
         }
 
         /// <summary>
@@ -31,29 +31,8 @@ namespace FWOperator.Tests
         /// </summary>
         private T Host<T>(T page) where T : System.Windows.Forms.Form
         {
-            var window = new System.Windows.Forms.Form { Width = 900, Height = 650 };
-            windows.Add(window);
-            var panel = new Panel { Dock = DockStyle.Fill };
-            page.TopLevel = false;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Visible = true;
-            page.Dock = DockStyle.Fill;
-            panel.Controls.Add(page);
-            window.Controls.Add(panel);
-            window.Show();
-            TestEnv.Pump(300);
-            return page;
-        }
-
-        private static T Field<T>(object page, string name)
-        {
-            return (T)page.GetType().GetField(name, Private).GetValue(page);
-        }
-
-        private static List<string> Click(object page, string handler, params object[] args)
-        {
-            MethodInfo method = page.GetType().GetMethod(handler, Private);
-            return TestEnv.MessagesShownBy(() => method.Invoke(page, args.Length > 0 ? args : new object[] { null, EventArgs.Empty }));
+            pages.Add(page);
+            return TestEnv.Host(page);
         }
 
         [Fact]
@@ -62,13 +41,13 @@ namespace FWOperator.Tests
             using (var device = new DeviceStandIn().Connect())
             {
                 var page = Host(new StableConfigForm());
-                Assert.True(Field<CheckBox>(page, "PressureRangeCheck").Checked);
-                Assert.Equal(10m, Field<NumericUpDown>(page, "PressThresholdUpDown").Value);
-                Assert.Equal(20m, Field<NumericUpDown>(page, "PressReleaseUpDown").Value);
+                Assert.True(TestEnv.Field<CheckBox>(page, "PressureRangeCheck").Checked);
+                Assert.Equal(10m, TestEnv.Field<NumericUpDown>(page, "PressThresholdUpDown").Value);
+                Assert.Equal(20m, TestEnv.Field<NumericUpDown>(page, "PressReleaseUpDown").Value);
 
-                Field<NumericUpDown>(page, "PressThresholdUpDown").Value = 15;
-                Field<NumericUpDown>(page, "PressReleaseUpDown").Value = 40;
-                Assert.Equal(new[] { Messages.get("FWO_409", "15", "40") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<NumericUpDown>(page, "PressThresholdUpDown").Value = 15;
+                TestEnv.Field<NumericUpDown>(page, "PressReleaseUpDown").Value = 40;
+                Assert.Equal(new[] { Messages.get("FWO_409", "15", "40") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write ihr 28 = 15, 40");
             }
         }
@@ -79,13 +58,13 @@ namespace FWOperator.Tests
             using (var device = new DeviceStandIn().Connect())
             {
                 var page = Host(new MaintenanceConfigForm());
-                Assert.True(Field<CheckBox>(page, "FlowDecreaseCheck").Checked);
-                Assert.Equal(50m, Field<NumericUpDown>(page, "FlowDecreaseDetectUpDown").Value);
-                Assert.Equal(70m, Field<NumericUpDown>(page, "FlowDecreaseReleaseUpDown").Value);
+                Assert.True(TestEnv.Field<CheckBox>(page, "FlowDecreaseCheck").Checked);
+                Assert.Equal(50m, TestEnv.Field<NumericUpDown>(page, "FlowDecreaseDetectUpDown").Value);
+                Assert.Equal(70m, TestEnv.Field<NumericUpDown>(page, "FlowDecreaseReleaseUpDown").Value);
 
-                Field<NumericUpDown>(page, "FlowDecreaseDetectUpDown").Value = 40;
-                Field<NumericUpDown>(page, "FlowDecreaseReleaseUpDown").Value = 60;
-                Assert.Equal(new[] { Messages.get("FWO_403", "Disabled", "40", "60") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<NumericUpDown>(page, "FlowDecreaseDetectUpDown").Value = 40;
+                TestEnv.Field<NumericUpDown>(page, "FlowDecreaseReleaseUpDown").Value = 60;
+                Assert.Equal(new[] { Messages.get("FWO_403", "Disabled", "40", "60") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write ihr 22 = 0, 0, 40, 60");
             }
         }
@@ -96,14 +75,14 @@ namespace FWOperator.Tests
             using (var device = new DeviceStandIn().Connect())
             {
                 var page = Host(new SafetyConfigForm());
-                Assert.Equal(300m, Field<NumericUpDown>(page, "PressureNumericUpDown").Value);
-                Assert.Equal(60m, Field<NumericUpDown>(page, "SecondsUpDown").Value);
+                Assert.Equal(300m, TestEnv.Field<NumericUpDown>(page, "PressureNumericUpDown").Value);
+                Assert.Equal(60m, TestEnv.Field<NumericUpDown>(page, "SecondsUpDown").Value);
 
-                Field<NumericUpDown>(page, "PressureNumericUpDown").Value = 237;
-                Field<CheckBox>(page, "SecondsCheckBox").Checked = false;
-                Assert.Equal(new[] { Messages.get("FWO_413", "230", "Disabled") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<NumericUpDown>(page, "PressureNumericUpDown").Value = 237;
+                TestEnv.Field<CheckBox>(page, "SecondsCheckBox").Checked = false;
+                Assert.Equal(new[] { Messages.get("FWO_413", "230", "Disabled") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write ihr 18 = 230, 0, 0, 0");
-                Assert.Equal(230m, Field<NumericUpDown>(page, "PressureNumericUpDown").Value);
+                Assert.Equal(230m, TestEnv.Field<NumericUpDown>(page, "PressureNumericUpDown").Value);
             }
         }
 
@@ -113,16 +92,16 @@ namespace FWOperator.Tests
             using (var device = new DeviceStandIn().Connect())
             {
                 var page = Host(new OtherConfigForm());
-                var check = Field<CheckBox>(page, "StartupCheck");
+                var check = TestEnv.Field<CheckBox>(page, "StartupCheck");
                 Assert.False(check.Checked);
 
                 check.Checked = true;
-                Assert.Equal(new[] { Messages.get("FWO_407") }, Click(page, "SaveButton_Click"));
+                Assert.Equal(new[] { Messages.get("FWO_407") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write coil 12 = 1");
 
                 check.Checked = false;
                 TestEnv.Pump(300);
-                Assert.Equal(new[] { Messages.get("FWO_408") }, Click(page, "LoadButton_Click"));
+                Assert.Equal(new[] { Messages.get("FWO_408") }, TestEnv.Click(page, "LoadButton_Click"));
                 Assert.True(check.Checked);
             }
         }
@@ -133,15 +112,15 @@ namespace FWOperator.Tests
             using (var device = new DeviceStandIn("ir 3 = 2").Connect())
             {
                 string refused = Messages.get("FWO_411");
-                Assert.Equal(new[] { refused }, Click(Host(new StableConfigForm()), "SaveButton_Click"));
-                Assert.Equal(new[] { refused }, Click(Host(new MaintenanceConfigForm()), "SaveButton_Click"));
-                Assert.Equal(new[] { refused }, Click(Host(new SafetyConfigForm()), "SaveButton_Click"));
-                Assert.Equal(new[] { refused }, Click(Host(new OtherConfigForm()), "SaveButton_Click"));
+                Assert.Equal(new[] { refused }, TestEnv.Click(Host(new StableConfigForm()), "SaveButton_Click"));
+                Assert.Equal(new[] { refused }, TestEnv.Click(Host(new MaintenanceConfigForm()), "SaveButton_Click"));
+                Assert.Equal(new[] { refused }, TestEnv.Click(Host(new SafetyConfigForm()), "SaveButton_Click"));
+                Assert.Equal(new[] { refused }, TestEnv.Click(Host(new OtherConfigForm()), "SaveButton_Click"));
                 var mode = Host(new ModeConfigForm());
-                var grid = Field<DataGridView>(mode, "ModeConfigDataGrid");
+                var grid = TestEnv.Field<DataGridView>(mode, "ModeConfigDataGrid");
                 // the Switch and Save (tuning) buttons of mode 2
-                Assert.Equal(new[] { refused }, Click(mode, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(1, 2)));
-                Assert.Equal(new[] { refused }, Click(mode, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(4, 2)));
+                Assert.Equal(new[] { refused }, TestEnv.Click(mode, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(1, 2)));
+                Assert.Equal(new[] { refused }, TestEnv.Click(mode, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(4, 2)));
                 Assert.Throws<TimeoutException>(() => device.WaitFor(" write ", 500));
             }
         }
@@ -153,17 +132,17 @@ namespace FWOperator.Tests
             using (var device = new DeviceStandIn("ir 2 = 6").Connect())
             {
                 var page = Host(new ModeConfigForm());
-                var grid = Field<DataGridView>(page, "ModeConfigDataGrid");
+                var grid = TestEnv.Field<DataGridView>(page, "ModeConfigDataGrid");
                 Assert.Equal(11, grid.RowCount);
                 Assert.Equal(true, grid[0, 0].Value);
 
-                Assert.Empty(Click(page, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(1, 3)));
+                Assert.Empty(TestEnv.Click(page, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(1, 3)));
                 device.WaitFor("write hr 5 = 3");
                 TestEnv.Pump(500);
                 Assert.Equal(true, grid[0, 3].Value);
                 Assert.Equal(false, grid[0, 0].Value);
 
-                Assert.Equal(new[] { Messages.get("FWO_400", "2") }, Click(page, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(4, 2)));
+                Assert.Equal(new[] { Messages.get("FWO_400", "2") }, TestEnv.Click(page, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(4, 2)));
                 device.WaitFor("write ihr 4 = 2");
 
                 grid[3, 2].Value = "Degassing";
@@ -193,11 +172,11 @@ namespace FWOperator.Tests
 
                 // what the Load CSV button then does with the record
                 FWController.SaveFixedModeData(back.FlowCorrectRate, back.Pulsation1, back.Pulsation2, back.Pulsation3);
-                Click(page, "UpdateFBButton_Click");
-                Assert.Equal("1020", Field<TextBox>(page, "FlowrateMultiplyText").Text);
-                Assert.Equal("40", Field<TextBox>(page, "Pulsation1Text").Text);
-                Assert.Equal("1100", Field<TextBox>(page, "Pulsation2Text").Text);
-                Assert.Equal("1200", Field<TextBox>(page, "Pulsation3Text").Text);
+                TestEnv.Click(page, "UpdateFBButton_Click");
+                Assert.Equal("1020", TestEnv.Field<TextBox>(page, "FlowrateMultiplyText").Text);
+                Assert.Equal("40", TestEnv.Field<TextBox>(page, "Pulsation1Text").Text);
+                Assert.Equal("1100", TestEnv.Field<TextBox>(page, "Pulsation2Text").Text);
+                Assert.Equal("1200", TestEnv.Field<TextBox>(page, "Pulsation3Text").Text);
             }
         }
     }

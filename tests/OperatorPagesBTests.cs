@@ -21,54 +21,21 @@ namespace FWOperator.Tests
     /// </summary>
     public class OperatorPagesBTests
     {
-        /// <summary>
-        /// Hosts the page in the panel on a window, as ConfigForm.CreatePanel does, and lets it
-        /// load (unless the panel is hidden).
-        /// </summary>
-        private static System.Windows.Forms.Form Host(System.Windows.Forms.Form page, Panel panel = null)
-        {
-            var window = new System.Windows.Forms.Form { Width = 900, Height = 650 };
-            panel = panel ?? new Panel();
-            window.Controls.Add(panel);
-            page.TopLevel = false;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Visible = true;
-            page.Dock = DockStyle.Fill;
-            panel.Dock = DockStyle.Fill;
-            panel.Controls.Add(page);
-            window.Show();
-            TestEnv.Pump(300);
-            return window;
-        }
-
-        private static T Field<T>(object page, string name)
-        {
-            return (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-        }
-
-        /// <summary>
-        /// Runs a private click handler of the page; returns the texts of the message boxes it showed.
-        /// </summary>
-        private static List<string> Click(object page, string handler)
-        {
-            return TestEnv.MessagesShownBy(() => page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty }));
-        }
-
         [Fact]
         public void FMeterPageLoadsAndSavesTheExternalFlowMeter()
         {
             // a standard meter (8) rated 2.00 ~ 35 mL/min (9 to 12)
             using (var device = new DeviceStandIn("ihr 8 = 1", "ihr 9 = 35", "ihr 12 = 1").Connect())
             using (var page = new FMeterForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                Assert.True(Field<CheckBox>(page, "ExtFMeterCheckBox").Checked);
-                Assert.Equal("Standard flow meter", Field<ComboBox>(page, "ExtFMeterTypeCombo").Text);
-                Assert.Equal(1, Field<ComboBox>(page, "ExtFMeterRatingCombo").SelectedIndex);
+                Assert.True(TestEnv.Field<CheckBox>(page, "ExtFMeterCheckBox").Checked);
+                Assert.Equal("Standard flow meter", TestEnv.Field<ComboBox>(page, "ExtFMeterTypeCombo").Text);
+                Assert.Equal(1, TestEnv.Field<ComboBox>(page, "ExtFMeterRatingCombo").SelectedIndex);
 
                 // 0.20 ~ 5 mL/min
-                Field<ComboBox>(page, "ExtFMeterRatingCombo").SelectedIndex = 3;
-                Assert.Equal(new[] { Messages.get("FWO_427", "Standard flow meter") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<ComboBox>(page, "ExtFMeterRatingCombo").SelectedIndex = 3;
+                Assert.Equal(new[] { Messages.get("FWO_427", "Standard flow meter") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write ihr 6 = 100, 10, 1, 5, 0, 0, 1");
             }
         }
@@ -79,14 +46,14 @@ namespace FWOperator.Tests
             // a disposable sensor (15) rated 0~300 kPa (16, 17)
             using (var device = new DeviceStandIn("ihr 15 = 2", "ihr 16 = 300").Connect())
             using (var page = new PSensorForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                Assert.True(Field<CheckBox>(page, "ExtPSensorCheckBox").Checked);
-                Assert.Equal("Disposable pressure sensor", Field<ComboBox>(page, "ExtPSensorTypeCombo").Text);
-                Assert.Equal(0, Field<ComboBox>(page, "ExtPSensorRatingCombo").SelectedIndex);
+                Assert.True(TestEnv.Field<CheckBox>(page, "ExtPSensorCheckBox").Checked);
+                Assert.Equal("Disposable pressure sensor", TestEnv.Field<ComboBox>(page, "ExtPSensorTypeCombo").Text);
+                Assert.Equal(0, TestEnv.Field<ComboBox>(page, "ExtPSensorRatingCombo").SelectedIndex);
 
-                Field<ComboBox>(page, "ExtPSensorRatingCombo").SelectedIndex = 1;
-                Assert.Equal(new[] { Messages.get("FWO_405", "Disposable pressure sensor") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<ComboBox>(page, "ExtPSensorRatingCombo").SelectedIndex = 1;
+                Assert.Equal(new[] { Messages.get("FWO_405", "Disposable pressure sensor") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write ihr 15 = 2, 500, 0");
             }
         }
@@ -97,16 +64,16 @@ namespace FWOperator.Tests
             // write unlock (Params MODBUS_WRITE_UNLOCK) shows the pulsation and mode rows
             using (var device = new DeviceStandIn("ihr 131 = 1").Connect())
             using (var page = new FeedbackConfigForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                Assert.True(Field<RadioButton>(page, "ManualRadio").Checked);
+                Assert.True(TestEnv.Field<RadioButton>(page, "ManualRadio").Checked);
 
-                Field<CheckBox>(page, "FlowrateCheck").Checked = true;
-                Assert.Equal(new[] { ShowMessages.get("Warning_NotPulsationFBEnabled") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<CheckBox>(page, "FlowrateCheck").Checked = true;
+                Assert.Equal(new[] { ShowMessages.get("Warning_NotPulsationFBEnabled") }, TestEnv.Click(page, "SaveButton_Click"));
 
-                Field<RadioButton>(page, "PresetRadio").Checked = true;
-                Field<CheckBox>(page, "PulsationCheck").Checked = true;
-                Assert.Equal(new[] { Messages.get("FWO_415", "Enabled", "Enabled", "PRESET") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<RadioButton>(page, "PresetRadio").Checked = true;
+                TestEnv.Field<CheckBox>(page, "PulsationCheck").Checked = true;
+                Assert.Equal(new[] { Messages.get("FWO_415", "Enabled", "Enabled", "PRESET") }, TestEnv.Click(page, "SaveButton_Click"));
                 // the refused save wrote nothing: the first write is this one's
                 Assert.Contains("write coil 6 = 1", device.WaitFor(" write "));
                 device.WaitFor("write coil 7 = 1");
@@ -124,25 +91,25 @@ namespace FWOperator.Tests
             {
                 // ConfigForm creates the page in a hidden panel; its timer must wait until it shows
                 var panel = new Panel { Visible = false };
-                using (Host(page, panel))
+                using (TestEnv.Host(page, panel))
                 {
                     panel.Visible = true;
                     TestEnv.Pump(300);
-                    Assert.Equal("401", Field<TextBox>(page, "LeftText2").Text);
-                    Assert.Equal(400, Field<NumericUpDown>(page, "RightUpDown1").Value);
-                    Assert.Equal(1200, Field<NumericUpDown>(page, "DownRateUpDown2").Value);
+                    Assert.Equal("401", TestEnv.Field<TextBox>(page, "LeftText2").Text);
+                    Assert.Equal(400, TestEnv.Field<NumericUpDown>(page, "RightUpDown1").Value);
+                    Assert.Equal(1200, TestEnv.Field<NumericUpDown>(page, "DownRateUpDown2").Value);
 
-                    Field<NumericUpDown>(page, "RightUpDown1").Value = 500;
-                    Field<NumericUpDown>(page, "RightUpDown2").Value = 450;
-                    Assert.Equal(new[] { Messages.get("FWO_420", "500", "450") }, Click(page, "SaveButton_Click"));
+                    TestEnv.Field<NumericUpDown>(page, "RightUpDown1").Value = 500;
+                    TestEnv.Field<NumericUpDown>(page, "RightUpDown2").Value = 450;
+                    Assert.Equal(new[] { Messages.get("FWO_420", "500", "450") }, TestEnv.Click(page, "SaveButton_Click"));
 
-                    Field<NumericUpDown>(page, "RightUpDown2").Value = 1000;
-                    Field<NumericUpDown>(page, "PressUpDown1").Value = 200;
-                    Assert.Equal(new[] { Messages.get("FWO_421") }, Click(page, "SaveButton_Click"));
+                    TestEnv.Field<NumericUpDown>(page, "RightUpDown2").Value = 1000;
+                    TestEnv.Field<NumericUpDown>(page, "PressUpDown1").Value = 200;
+                    Assert.Equal(new[] { Messages.get("FWO_421") }, TestEnv.Click(page, "SaveButton_Click"));
                     // the refused save wrote nothing: the first write is this one's
                     Assert.Contains("write ihr 1400 = 500, 1000, 0, 0, 0, 0, 0, 0, 0, 0, 200, 600, 0", device.WaitFor(" write "));
                     device.WaitFor("write ihr 1500 = 500, 1000, 0, 0, 0, 0, 0, 0, 0, 0, 1100, 1200, 0, 0, 0, 0, 0, 0, 0, 0, 1300, 1400, 0");
-                    Assert.Equal("501", Field<TextBox>(page, "LeftText2").Text);
+                    Assert.Equal("501", TestEnv.Field<TextBox>(page, "LeftText2").Text);
                 }
             }
         }
@@ -169,20 +136,20 @@ namespace FWOperator.Tests
         {
             using (var device = new DeviceStandIn().Connect())
             using (var page = new MonitorConfigForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                Assert.Equal(600, Field<NumericUpDown>(page, "RotationNumeric").Value);
-                Assert.Equal("fwlog", Field<TextBox>(page, "LogFileText").Text);
+                Assert.Equal(600, TestEnv.Field<NumericUpDown>(page, "RotationNumeric").Value);
+                Assert.Equal("fwlog", TestEnv.Field<TextBox>(page, "LogFileText").Text);
 
                 string folder = Path.Combine(TestEnv.Dir, "logs");
-                Field<NumericUpDown>(page, "IntervalNumeric").Value = 50;
-                Field<NumericUpDown>(page, "AverageCountNumeric").Value = 4;
-                Field<NumericUpDown>(page, "RotationNumeric").Value = 30;
-                Field<CheckBox>(page, "RotationCheck").Checked = true;
-                Field<CheckBox>(page, "AutoLoggingCheck").Checked = true;
-                Field<TextBox>(page, "LogFolderText").Text = folder;
-                Field<TextBox>(page, "LogFileText").Text = "run";
-                Assert.Equal(new[] { Messages.get("FWO_144") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<NumericUpDown>(page, "IntervalNumeric").Value = 50;
+                TestEnv.Field<NumericUpDown>(page, "AverageCountNumeric").Value = 4;
+                TestEnv.Field<NumericUpDown>(page, "RotationNumeric").Value = 30;
+                TestEnv.Field<CheckBox>(page, "RotationCheck").Checked = true;
+                TestEnv.Field<CheckBox>(page, "AutoLoggingCheck").Checked = true;
+                TestEnv.Field<TextBox>(page, "LogFolderText").Text = folder;
+                TestEnv.Field<TextBox>(page, "LogFileText").Text = "run";
+                Assert.Equal(new[] { Messages.get("FWO_144") }, TestEnv.Click(page, "SaveButton_Click"));
 
                 TestEnv.LoadConfig(File.ReadAllText(TestEnv.ConfigFile));
                 var saved = ConfigUtil.GetConfig().Measurement;
@@ -214,12 +181,12 @@ namespace FWOperator.Tests
             TestEnv.LoadConfig();
             string before = File.ReadAllText(TestEnv.ConfigFile);
             using (var page = new MonitorConfigForm())
-            using (Host(page))
+            using (TestEnv.Host(page))
             {
-                Field<NumericUpDown>(page, "AverageCountNumeric").Value = 4;
-                Field<TextBox>(page, "LogFolderText").Text = folder;
-                Field<TextBox>(page, "LogFileText").Text = file;
-                Assert.Equal(new[] { Messages.get("FWO_180") }, Click(page, "SaveButton_Click"));
+                TestEnv.Field<NumericUpDown>(page, "AverageCountNumeric").Value = 4;
+                TestEnv.Field<TextBox>(page, "LogFolderText").Text = folder;
+                TestEnv.Field<TextBox>(page, "LogFileText").Text = file;
+                Assert.Equal(new[] { Messages.get("FWO_180") }, TestEnv.Click(page, "SaveButton_Click"));
 
                 Assert.Equal(before, File.ReadAllText(TestEnv.ConfigFile));
                 Assert.Equal(1, ConfigUtil.GetConfig().Measurement.AverageCount);

@@ -15,11 +15,6 @@ namespace FWOperator.Tests
     /// </summary>
     public class ShellTests
     {
-        private static T Field<T>(ConfigForm form, string name)
-        {
-            return (T)typeof(ConfigForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private static List<string> NodeNames(TreeNodeCollection nodes)
         {
             var names = new List<string>();
@@ -36,7 +31,7 @@ namespace FWOperator.Tests
             ConfigUtil.GetConfig().FW.Model = model;
             using (var form = new ConfigForm())
             {
-                return NodeNames(Field<TreeView>(form, "ConfigTree").Nodes);
+                return NodeNames(TestEnv.Field<TreeView>(form, "ConfigTree").Nodes);
             }
         }
 
@@ -73,8 +68,8 @@ namespace FWOperator.Tests
                 {
                     form.Show();
                     TestEnv.Pump(200);
-                    var tree = Field<TreeView>(form, "ConfigTree");
-                    Assert.True(Field<Panel>(form, "MonitorPanel").Visible);
+                    var tree = TestEnv.Field<TreeView>(form, "ConfigTree");
+                    Assert.True(TestEnv.Field<Panel>(form, "MonitorPanel").Visible);
 
                     var pages = new Dictionary<string, string>
                     {
@@ -88,18 +83,18 @@ namespace FWOperator.Tests
                     {
                         tree.SelectedNode = tree.Nodes.Find(page.Key, true).Single();
                         TestEnv.Pump(50);
-                        var panel = Field<Panel>(form, page.Value);
+                        var panel = TestEnv.Field<Panel>(form, page.Value);
                         Assert.True(panel.Visible, page.Key);
                         Assert.Single(panel.Controls.Cast<Control>());
-                        Assert.Single(Field<List<Panel>>(form, "panels").Where(p => p.Visible));
+                        Assert.Single(TestEnv.Field<List<Panel>>(form, "panels").Where(p => p.Visible));
                     }
 
                     tree.SelectedNode = tree.Nodes.Find("ModeConfigNode", true).Single();
                     FWController.Disconnect();
                     TestEnv.Pump(500);
                     Assert.Equal(new[] { "FWOperatorNode", "ConnectionNode", "MonitorNode" }, NodeNames(tree.Nodes));
-                    Assert.True(Field<Panel>(form, "MonitorPanel").Visible);
-                    Assert.False(Field<Panel>(form, "ModeConfigPanel").Visible);
+                    Assert.True(TestEnv.Field<Panel>(form, "MonitorPanel").Visible);
+                    Assert.False(TestEnv.Field<Panel>(form, "ModeConfigPanel").Visible);
                 }
             }
         }

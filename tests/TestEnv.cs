@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FWOperator.Common;
 using Xunit;
@@ -74,6 +75,46 @@ namespace FWOperator.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
+        }
+
+        /// <summary>
+        /// Hosts the page as ConfigForm.CreatePanel does, in the panel (a new one by default) on a
+        /// window of its own, and lets it load unless the panel is hidden. Disposing the page
+        /// closes the window.
+        /// </summary>
+        public static T Host<T>(T page, Panel panel = null) where T : System.Windows.Forms.Form
+        {
+            var window = new System.Windows.Forms.Form { Width = 900, Height = 650 };
+            panel = panel ?? new Panel();
+            panel.Dock = DockStyle.Fill;
+            window.Controls.Add(panel);
+            page.TopLevel = false;
+            page.FormBorderStyle = FormBorderStyle.None;
+            page.Visible = true;
+            page.Dock = DockStyle.Fill;
+            panel.Controls.Add(page);
+            page.Disposed += (s, e) => window.Dispose();
+            window.Show();
+            Pump(300);
+            return page;
+        }
+
+        /// <summary>
+        /// A private field of a form: one of its controls, or its state.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs a private handler of a form as its control would; returns the texts of the message
+        /// boxes it showed.
+        /// </summary>
+        public static List<string> Click(object owner, string handler, params object[] args)
+        {
+            MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+            return MessagesShownBy(() => method.Invoke(owner, args.Length > 0 ? args : new object[] { null, EventArgs.Empty }));
         }
 
         public static string ConfigFile => Path.Combine(Dir, "config.xml");
