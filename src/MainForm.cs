@@ -6,7 +6,6 @@ using ModbusMaster;
 using NLog;
 using FWOperator.Common;
 using FWOperator.Config;
-using FWOperator.Config.FWModels;
 using FWOperator.Form;
 using FWOperator.FW;
 using FWOperator.Mode;
