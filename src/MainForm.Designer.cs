@@ -256,6 +256,7 @@ namespace FWOperator
             // TargetFlowrateUpDown
             // 
             this.TargetFlowrateUpDown.DecimalPlaces = 3;
+            this.TargetFlowrateUpDown.Enabled = false;
             this.TargetFlowrateUpDown.Increment = new decimal(new int[] { 1, 0, 0, 131072 });
             resources.ApplyResources(this.TargetFlowrateUpDown, "TargetFlowrateUpDown");
             this.TargetFlowrateUpDown.Name = "TargetFlowrateUpDown";

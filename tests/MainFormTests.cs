@@ -49,6 +49,9 @@ namespace FWOperator.Tests
                 Assert.Equal("Stopped", TestEnv.Field<Label>(form, "StateText").Text);
                 Assert.Equal("1.250 mL/min", TestEnv.Field<Label>(form, "FlowrateText").Text);
                 Assert.Equal("150.0 kPa", TestEnv.Field<Label>(form, "PressureText").Text);
+                var target = TestEnv.Field<NumericUpDown>(form, "TargetFlowrateUpDown");
+                Assert.Equal(1.25m, target.Value);
+                Assert.Equal("1.250", target.Text);
 
                 device.Set("ir 3 = 2");
                 TestEnv.Pump(300);
