@@ -158,10 +158,10 @@ namespace FWOperator.Tests
                 var grid = TestEnv.Field<DataGridView>(page, "ParamsDataGrid");
                 Assert.Equal("7", grid[1, 4].Value.ToString());
 
-                device.Set("ihr 119 = 65535");
+                device.Set("ihr 124 = 65436");
                 Assert.Empty(TestEnv.Click(page, "LoadButton_Click"));
-                // FMETER_CONST_B is signed
-                Assert.Equal("-1", grid[1, 19].Value.ToString());
+                // PSENSOR_RATING_LOWER is signed
+                Assert.Equal("-100", grid[1, 24].Value.ToString());
                 // a person can edit the cell
                 Assert.False(grid[1, 4].ReadOnly);
                 grid[1, 4].Value = 8;
@@ -170,7 +170,7 @@ namespace FWOperator.Tests
                 var written = device.WaitFor("write ihr 100 =").Split('=')[1].Split(',').Select(v => int.Parse(v)).ToArray();
                 Assert.Equal(42, written.Length);
                 Assert.Equal(new[] { 0, 1, 2024, 6, 8, 1 }, written.Take(6));
-                Assert.Equal(65535, written[19]);
+                Assert.Equal(65436, written[24]);
 
                 string file = Path.Combine(TestEnv.Dir, "Params.csv");
                 ParamsForm.StoreCSV(ParamsForm.LoadParams(), file);
@@ -178,7 +178,7 @@ namespace FWOperator.Tests
                 Assert.Equal(42, read.Count);
                 Assert.Equal("SERIAL_NUMBER", read[4].Name);
                 Assert.Equal(8, read[4].Value);
-                Assert.Equal(-1, read[19].Value);
+                Assert.Equal(-100, read[24].Value);
                 page.Dispose();
             }
         }
@@ -193,8 +193,11 @@ namespace FWOperator.Tests
                 Assert.Equal("500", grid[1, 25].Value.ToString());
 
                 device.Set("ihr 2001 = 300");
+                device.Set("ihr 2026 = 65436");
                 Assert.Empty(TestEnv.Click(page, "LoadButton_Click"));
                 Assert.Equal("300", grid[1, 1].Value.ToString());
+                // EXT_PSENSOR_RATING_LOWER is signed
+                Assert.Equal("-100", grid[1, 26].Value.ToString());
                 // a person can edit the cell
                 Assert.False(grid[1, 31].ReadOnly);
                 grid[1, 31].Value = 2;
@@ -204,6 +207,7 @@ namespace FWOperator.Tests
                 Assert.Equal(34, written.Length);
                 Assert.Equal(300, written[1]);
                 Assert.Equal(500, written[25]);
+                Assert.Equal(65436, written[26]);
                 Assert.Equal(2, written[31]);
 
                 string file = Path.Combine(TestEnv.Dir, "ExtParams.csv");

@@ -258,7 +258,7 @@ namespace FWOperator.Form
                     FWController.GetExtParamsSync();
                     for (int i = 0; i < fwStatus.ExtParams.Length; i++)
                     {
-                        ExtParamsDataGrid[1, i].Value = fwStatus.ExtParams[i];
+                        ExtParamsDataGrid[1, i].Value = (short)fwStatus.ExtParams[i];
                     }
                 }
             }
