@@ -117,6 +117,15 @@ namespace FWOperator.Tests
             }
         }
 
+        /// <summary>
+        /// Stops the stand-in's process (it answers nothing meanwhile) or lets it go on, when it
+        /// answers what came in while it stood still.
+        /// </summary>
+        public void Stall(bool stop)
+        {
+            Process.Start("kill", (stop ? "-STOP " : "-CONT ") + device.Id).WaitForExit();
+        }
+
         public void Dispose()
         {
             FWController.Disconnect();

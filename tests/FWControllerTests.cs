@@ -72,6 +72,27 @@ namespace FWOperator.Tests
         }
 
         [Fact]
+        public void LateRepliesAreNotTakenForTheNextRequest()
+        {
+            using (var device = new DeviceStandIn().Connect())
+            {
+                device.Stall(true);
+                for (int i = 0; i < 100 && FWController.IsConnected; i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.True(FWController.IsDisconnectedByError);
+                // the replies to the requests that timed out now wait on the port
+                device.Stall(false);
+                Thread.Sleep(500);
+                FWController.IsDisconnectedByError = false;
+                device.Connect();
+                Assert.True(FWController.IsConnected);
+                Assert.Equal(1.25m, FWController.GetFWStatus().CurrentFlowrate);
+            }
+        }
+
+        [Fact]
         public void ConnectionInfoReadsParityAndTripsAfterTheThreshold()
         {
             var conf = new ModbusConfig { Parity = "Odd", ComPort = "x" };

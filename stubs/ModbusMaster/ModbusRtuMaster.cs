@@ -34,6 +34,9 @@ namespace ModbusMaster
 
         private const int MaxReadRegisters = 125;
 
+        // The silence in ms that ends the bytes dropped before a request.
+        private const int DrainSilence = 20;
+
         private readonly Stream stream;
         private readonly Func<int> readTimeout;
         private readonly object sync = new object();
@@ -220,15 +223,15 @@ namespace ModbusMaster
             lock (sync)
             {
                 int timeout = readTimeout();
-                Stopwatch watch = Stopwatch.StartNew();
 
-                // Bytes read and left over by an earlier exchange are dropped; a read still
-                // waiting is taken over.
+                // Bytes read and left over by an earlier exchange, and those already waiting on
+                // the line (a reply that came after its timeout), are dropped until the line is
+                // silent; a read still waiting then is taken over.
                 received.Clear();
-                if (pendingRead != null && pendingRead.IsCompleted)
+                while (Read(DrainSilence) > 0)
                 {
-                    pendingRead = null;
                 }
+                Stopwatch watch = Stopwatch.StartNew();
 
                 try
                 {
@@ -307,32 +310,11 @@ namespace ModbusMaster
         {
             while (received.Count < count)
             {
-                int n;
-                try
+                int n = Read(timeout < 0 ? Timeout.Infinite : Math.Max(0, timeout - (int)watch.ElapsedMilliseconds));
+                if (n < 0)
                 {
-                    if (pendingRead == null)
-                    {
-                        pendingRead = stream.ReadAsync(readBuffer, 0, readBuffer.Length);
-                    }
-
-                    int wait = timeout < 0 ? Timeout.Infinite : Math.Max(0, timeout - (int)watch.ElapsedMilliseconds);
-                    if (!pendingRead.Wait(wait))
-                    {
-                        throw new ModbusDataLinkException("No reply within " + timeout + " ms", new TimeoutException());
-                    }
-                    n = pendingRead.Result;
-                    pendingRead = null;
+                    throw new ModbusDataLinkException("No reply within " + timeout + " ms", new TimeoutException());
                 }
-                catch (AggregateException e)
-                {
-                    pendingRead = null;
-                    throw new ModbusDataLinkException("Cannot read from the port: " + e.InnerException.Message, e.InnerException);
-                }
-                catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is NotSupportedException)
-                {
-                    throw new ModbusDataLinkException("Cannot read from the port: " + e.Message, e);
-                }
-
                 if (n == 0)
                 {
                     throw new ModbusDataLinkException("The port was closed");
@@ -341,6 +323,38 @@ namespace ModbusMaster
                 {
                     received.Add(readBuffer[i]);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Reads once into readBuffer, taking over a read still waiting. Returns the number of
+        /// bytes read (0 at the end of the stream), or -1 when none came within wait ms; the read
+        /// is then kept for the next call.
+        /// </summary>
+        private int Read(int wait)
+        {
+            try
+            {
+                if (pendingRead == null)
+                {
+                    pendingRead = stream.ReadAsync(readBuffer, 0, readBuffer.Length);
+                }
+                if (!pendingRead.Wait(wait))
+                {
+                    return -1;
+                }
+                int n = pendingRead.Result;
+                pendingRead = null;
+                return n;
+            }
+            catch (AggregateException e)
+            {
+                pendingRead = null;
+                throw new ModbusDataLinkException("Cannot read from the port: " + e.InnerException.Message, e.InnerException);
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is NotSupportedException)
+            {
+                throw new ModbusDataLinkException("Cannot read from the port: " + e.Message, e);
             }
         }
 
