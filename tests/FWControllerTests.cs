@@ -33,6 +33,13 @@ namespace FWOperator.Tests
                 Assert.Contains("800", device.WaitFor("write hr 4"));
                 Thread.Sleep(300);
                 Assert.Equal(2.0m, FWController.GetFWStatus().CorrectedTargetFlowrate);
+
+                // a fast period: no tick runs while the write's read-back waits
+                FWController.SetTimeout(25);
+                Thread.Sleep(300);
+                FWController.SetTargetFlowrateAsync(1.5m);
+                device.WaitFor("write hr 4");
+                Assert.Contains("read hr 0", device.WaitFor(" read "));
             }
         }
 

@@ -17,6 +17,10 @@ namespace FWOperator.FW
     {
         private static Logger logger = LogManager.GetCurrentClassLogger();
         private static Timer updateTimer = new Timer(new TimerCallback(update));
+        // Held by the running update() pass; a tick that finds it taken is skipped.
+        private static readonly object updateSync = new object();
+        // Guards RequestTargetFlowrate between the UI and update().
+        private static readonly object requestSync = new object();
 
         private static FWConnectorExt connector = null;
         private static ConnectionInfo info = null;
@@ -403,7 +407,10 @@ namespace FWOperator.FW
             }
             // Adding 0.5 before the ushort cast rounds to the nearest unit instead of truncating.
             rate += 0.5m;
-            RequestTargetFlowrate = (ushort)rate;
+            lock (requestSync)
+            {
+                RequestTargetFlowrate = (ushort)rate;
+            }
         }
 
         public static void SetModeConfigSync(int id)
@@ -1126,9 +1133,15 @@ namespace FWOperator.FW
         /// pending set points, and re-reads holding registers when a write happened. A data link
         /// timeout or failure only counts up; Disconnect is called only when the info object
         /// reports the error limit. Every pass that gets through resets both counters to zero.
+        /// A pass can outlast the period (the read-back after a write sleeps 100 ms), so a tick
+        /// that comes while one still runs is skipped.
         /// </summary>
         private static void update(Object args)
         {
+            if (!System.Threading.Monitor.TryEnter(updateSync))
+            {
+                return;
+            }
             try
             {
                 if (info.IsConnected)
@@ -1180,7 +1193,14 @@ namespace FWOperator.FW
                 {
                     // With no pending change, both values follow input register 11. Later edits
                     // then compare against what the device reports, not against a stale request.
-                    RequestTargetFlowrate = currentRequestTargetFlowrate = fwStatus.InputRegisters[11];
+                    // A request the UI made since the comparison above is kept for the next pass.
+                    lock (requestSync)
+                    {
+                        if (RequestTargetFlowrate == currentRequestTargetFlowrate)
+                        {
+                            RequestTargetFlowrate = currentRequestTargetFlowrate = fwStatus.InputRegisters[11];
+                        }
+                    }
                 }
 
                 // Pressure is written only when press tuning is off and manual mode is OFF.
@@ -1287,6 +1307,10 @@ namespace FWOperator.FW
                 // An application exception does not disconnect. It only raises the flag that
                 // HasCommunicationError reports, and Disconnect clears it.
                 IsReceivedApplicationException = true;
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(updateSync);
             }
         }
     }
