@@ -138,6 +138,18 @@ namespace FWOperator.Tests
                 Assert.StartsWith("Time,ElapsedTime,TargetFlowrate,Flowrate,Pressure", lines[0]);
                 Assert.Equal(points, lines.Length - 1);
                 Assert.Null(MonitorExecutor.Exception);
+
+                // stopped and started again at once: the run before takes no more rows
+                MonitorExecutor.Start();
+                TestEnv.Pump(1100);
+                MonitorExecutor.Stop();
+                MonitorExecutor.Start();
+                string second = Directory.GetFiles(measurement.LogFolder).OrderBy(f => f).ElementAt(1);
+                int rows = File.ReadAllLines(second).Length;
+                TestEnv.Pump(500);
+                MonitorExecutor.Stop();
+                TestEnv.Pump(300);
+                Assert.Equal(rows, File.ReadAllLines(second).Length);
                 Close(form);
             }
         }

@@ -214,6 +214,10 @@ namespace FWOperator.Monitor
         {
             if (FWController.IsConnected)
             {
+                // The worker of an earlier run ends first, so it can neither go on beside the new
+                // one nor clear the new run's flag when it leaves.
+                Stop();
+                updateThread?.Join();
                 var config = ConfigUtil.GetConfig();
                 interval = config.Measurement.Interval;
                 intervalCounter = 0;
@@ -238,7 +242,7 @@ namespace FWOperator.Monitor
                 elapsedTime = 0;
 
                 // Each Start creates a new worker thread, and IsMeasuring is the only thing that
-                // stops it.
+                // stops it; Start has waited above for the one before.
                 updateThread = new Thread(update);
                 updateThread.Start();
             }
