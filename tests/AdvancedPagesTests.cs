@@ -107,6 +107,23 @@ namespace FWOperator.Tests
                 Assert.Equal(11, read.Count);
                 Assert.Equal(4u, read[1].WingMotionId);
                 Assert.Equal(7u, read[2].TunedDataId);
+                read[3].Set(5, -1);
+                Assert.Equal(-1, read[3].Get(5));
+                page.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ModeConfigPageOpenedDisconnectedWritesNothingAndFillsOnLoad()
+        {
+            TestEnv.LoadConfig();
+            var page = TestEnv.Host(new ModeConfigInternalForm());
+            Assert.Empty(TestEnv.Click(page, "SaveButton_Click"));
+            Assert.Empty(TestEnv.Click(page, "StoreCSVButton_Click"));
+            using (Device("ihr 1308 = 3"))
+            {
+                Assert.Empty(TestEnv.Click(page, "LoadButton_Click"));
+                Assert.Equal("3", TestEnv.Field<DataGridView>(page, "ModeConfigDataGrid")[2, 1].Value.ToString());
                 page.Dispose();
             }
         }

@@ -176,6 +176,11 @@ namespace FWOperator.Form
 
         private void StoreCSVButton_Click(object sender, EventArgs e)
         {
+            // A form opened while disconnected has no rows to store.
+            if (items.Count == 0)
+            {
+                return;
+            }
             var list = new List<ModeConfigData>();
             // Each cell is parsed with uint.Parse; an empty or non-numeric cell throws here,
             // outside any try block, before the save dialog opens.
@@ -216,8 +221,14 @@ namespace FWOperator.Form
             try
             {
                 var datas = LoadParams();
-                // A null result from the controller leaves the grid untouched.
-                if (datas != null)
+                // A form opened while disconnected gets its rows now, once connected.
+                if (items.Count == 0)
+                {
+                    ModeConfigInternalForm_Load(sender, e);
+                }
+                // A null result from the controller, or no rows while disconnected, leaves the
+                // grid untouched.
+                if (datas != null && items.Count > 0)
                 {
                     // Id (column 1) is kept as is; only the six setting columns are refreshed from
                     // the device, and the result must have at least 11 entries.
@@ -252,6 +263,11 @@ namespace FWOperator.Form
 
         private void SaveButton_Click(object sender, EventArgs e)
         {
+            // A form opened while disconnected has no rows, and nothing read to write back.
+            if (items.Count == 0)
+            {
+                return;
+            }
             try
             {
                 // The device block is 11 modes × 7 registers = 77 words; mode i occupies indices

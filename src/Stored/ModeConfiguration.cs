@@ -57,8 +57,9 @@ namespace FWOperator.Stored
             {
                 if (propertyinfos[i].Name == infos[index].Name)
                 {
-                    // Convert.ToInt32 throws OverflowException for values above int.MaxValue.
-                    value = System.Convert.ToInt32(propertyinfos[i].GetValue(this));
+                    // Values above int.MaxValue come back as the int that Set was given, e.g.
+                    // 4294967295 as -1.
+                    value = unchecked((int)System.Convert.ToInt64(propertyinfos[i].GetValue(this)));
                 }
             }
             return value;

@@ -61,8 +61,8 @@ namespace FWOperator.Stored
             {
                 if (propertyinfos[i].Name == infos[index].Name)
                 {
-                    // Values above int.MaxValue throw OverflowException here.
-                    value = System.Convert.ToInt32(propertyinfos[i].GetValue(this));
+                    // Values above int.MaxValue come back as the int that Set was given.
+                    value = unchecked((int)System.Convert.ToInt64(propertyinfos[i].GetValue(this)));
                 }
             }
             return value;
