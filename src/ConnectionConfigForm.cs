@@ -112,8 +112,8 @@ namespace FWOperator
             }
         }
 
-        // 設定値を保存する
-        private void saveConfig()
+        // 設定値を保存する。保存できた場合はtrue
+        private bool saveConfig()
         {
             // GUI表示のための情報に反映
             info.SlaveAddress = (byte)SlaveAddrNumeric.Value;
@@ -122,9 +122,11 @@ namespace FWOperator
                 info.ComPort = ComPortCombo.SelectedItem.ToString();
             }
             info.IsAutoConnect = AutoConnectCheckbox.Checked;
-            // The unboxing cast throws if no baud rate is selected, because SelectedItem is then
-            // null.
-            info.BaudRate = (int)BaudrateCombo.SelectedItem;
+            // A saved rate that is not listed leaves no selection, and is kept.
+            if (BaudrateCombo.SelectedItem != null)
+            {
+                info.BaudRate = (int)BaudrateCombo.SelectedItem;
+            }
 
             ModbusConfig config = ConfigUtil.GetConfig().Modbus;
             config.SlaveAddress = info.SlaveAddress;
@@ -137,22 +139,26 @@ namespace FWOperator
             try
             {
                 ConfigUtil.Save();
+                return true;
             }
             catch (Exception ex)
             {
-                // A save failure is only reported; the caller still goes on, so SaveButton_Click
-                // shows its message afterwards too.
+                // A save failure is reported here; ConnectButton_Click still connects with the
+                // settings, and SaveButton_Click shows no success.
                 MessageBox.Show(Messages.@get("FWO_141"));
                 logger.Error(ex, Messages.@get("FWO_141"));
+                return false;
             }
         }
 
         // 保存ボタンのクリックイベントハンドラ
         private void SaveButton_Click(object sender, EventArgs e)
         {
-            saveConfig();
-            logger.Info(Messages.@get("FWO_144"));
-            MessageBox.Show(Messages.@get("FWO_144"));
+            if (saveConfig())
+            {
+                logger.Info(Messages.@get("FWO_144"));
+                MessageBox.Show(Messages.@get("FWO_144"));
+            }
         }
 
         // 接続ボタンのクリックイベントハンドラ

@@ -1,5 +1,7 @@
+using System.Diagnostics;
 using System.IO;
 using System.Xml.Schema;
+using FWOperator.Common;
 using FWOperator.Config;
 using FWOperator.Config.FWModels;
 using Xunit;
@@ -33,6 +35,32 @@ namespace FWOperator.Tests
             Assert.Null(config.Modbus);
             Assert.True(config.IsAdvancedMode);
             Assert.True(config.EnabledFeedbackLog);
+        }
+
+        [Fact]
+        public void ConnectionPageKeepsAnUnlistedBaudRateAndReportsASaveThatFails()
+        {
+            TestEnv.LoadConfig();
+            ConfigUtil.GetConfig().Modbus.BaudRate = 38400;
+            using (var page = new ConnectionConfigForm())
+            using (TestEnv.Host(page))
+            {
+                Assert.Equal(new[] { Messages.get("FWO_144") }, TestEnv.Click(page, "SaveButton_Click"));
+                TestEnv.LoadConfig(File.ReadAllText(TestEnv.ConfigFile));
+                Assert.Equal(38400, ConfigUtil.GetConfig().Modbus.BaudRate);
+
+                // a full disk
+                File.Delete(TestEnv.ConfigFile);
+                Process.Start("ln", "-s /dev/full " + TestEnv.ConfigFile).WaitForExit();
+                try
+                {
+                    Assert.Equal(new[] { Messages.get("FWO_141") }, TestEnv.Click(page, "SaveButton_Click"));
+                }
+                finally
+                {
+                    File.Delete(TestEnv.ConfigFile);
+                }
+            }
         }
 
         [Theory]
