@@ -195,6 +195,10 @@ namespace FWOperator.Tests
                 Assert.Equal("読み込みました", texts.Last());
                 Assert.Equal("読み込み成功", TestEnv.Field<Label>(page, "TunedDataStateLabel").Text);
                 Assert.Equal(77, TunedDataForm.LoadParams()[10].Id);
+
+                // a folder that is not there is reported
+                TestEnv.Field<TextBox>(page, "FolderTextBox").Text = Path.Combine(folder, "missing");
+                Assert.Single(TestEnv.Click(page, "StorePresetButton_Click"));
             }
         }
     }

@@ -79,9 +79,10 @@ namespace FWOperator.Form
             {
                 MessageBox.Show("ファイルが存在しません \n"  + (e as FileNotFoundException).FileName);
             }
-            else if (e is UnauthorizedAccessException)
+            else if (e is UnauthorizedAccessException || e is IOException)
             {
-                MessageBox.Show((e as UnauthorizedAccessException).Message);
+                // A missing folder or a file held open by another program.
+                MessageBox.Show(e.Message);
             }
             else if (e is CsvHelperException)
             {
