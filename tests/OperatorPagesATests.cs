@@ -135,12 +135,17 @@ namespace FWOperator.Tests
                 var grid = TestEnv.Field<DataGridView>(page, "ModeConfigDataGrid");
                 Assert.Equal(11, grid.RowCount);
                 Assert.Equal(true, grid[0, 0].Value);
+                // what a listener of the row reads while it is told of the switch
+                var row = TestEnv.Field<System.ComponentModel.BindingList<ModeConfigForm.ModeConfigItem>>(page, "configs")[3];
+                bool seen = false;
+                row.PropertyChanged += (s, e) => seen = row.InUse;
 
                 Assert.Empty(TestEnv.Click(page, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(1, 3)));
                 device.WaitFor("write hr 5 = 3");
                 TestEnv.Pump(500);
                 Assert.Equal(true, grid[0, 3].Value);
                 Assert.Equal(false, grid[0, 0].Value);
+                Assert.True(seen);
 
                 Assert.Equal(new[] { Messages.get("FWO_400", "2") }, TestEnv.Click(page, "ModeConfigDataGrid_CellContentClick", grid, new DataGridViewCellEventArgs(4, 2)));
                 device.WaitFor("write ihr 4 = 2");

@@ -17,16 +17,15 @@ namespace FWOperator.Form
         }
 
         /// <summary>
-        /// The caller must assign the result back to its field, because source is passed by value.
-        /// The change event is raised before that assignment, so a handler that reads the property
-        /// during the event still sees the old value.
+        /// The field is set before the change event is raised, so a handler that reads the
+        /// property during the event sees the new value.
         /// </summary>
-        protected TResult SetInternal<TResult>(TResult source, TResult value, [CallerMemberName]string propertyName = null)
+        protected TResult SetInternal<TResult>(ref TResult source, TResult value, [CallerMemberName]string propertyName = null)
         {
             if (!EqualityComparer<TResult>.Default.Equals(source, value))
             {
-                this.RaisePropertyChanged(propertyName);
                 source = value;
+                this.RaisePropertyChanged(propertyName);
             }
             return source;
         }

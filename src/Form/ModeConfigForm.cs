@@ -49,7 +49,7 @@ namespace FWOperator.Form
                 }
                 set
                 {
-                    _InUse = this.SetInternal(_InUse, value);
+                    this.SetInternal(ref _InUse, value);
                 }
             }
 
