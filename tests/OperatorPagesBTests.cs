@@ -37,6 +37,12 @@ namespace FWOperator.Tests
                 TestEnv.Field<ComboBox>(page, "ExtFMeterRatingCombo").SelectedIndex = 3;
                 Assert.Equal(new[] { Messages.get("FWO_427", "Standard flow meter") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write ihr 6 = 100, 10, 1, 5, 0, 0, 1");
+
+                // a type that only advanced mode lists is shown and kept
+                device.Set("ihr 8 = 2");
+                TestEnv.Click(page, "LoadButton_Click");
+                Assert.Equal(new[] { Messages.get("FWO_427", ShowMessages.get("FMeter_Dispo")) }, TestEnv.Click(page, "SaveButton_Click"));
+                device.WaitFor("write ihr 6 = 100, 10, 2, 5, 0, 0, 1");
             }
         }
 
@@ -55,6 +61,22 @@ namespace FWOperator.Tests
                 TestEnv.Field<ComboBox>(page, "ExtPSensorRatingCombo").SelectedIndex = 1;
                 Assert.Equal(new[] { Messages.get("FWO_405", "Disposable pressure sensor") }, TestEnv.Click(page, "SaveButton_Click"));
                 device.WaitFor("write ihr 15 = 2, 500, 0");
+
+                // a type that only advanced mode lists is shown and kept
+                device.Set("ihr 15 = 1");
+                TestEnv.Click(page, "LoadButton_Click");
+                Assert.Equal(new[] { Messages.get("FWO_405", ShowMessages.get("PSensor_Normal")) }, TestEnv.Click(page, "SaveButton_Click"));
+                device.WaitFor("write ihr 15 = 1, 500, 0");
+
+                // a page opened before the link was up saves the rating it shows
+                FWOperator.FW.FWController.Disconnect();
+                using (var early = new PSensorForm())
+                using (TestEnv.Host(early))
+                {
+                    device.Connect();
+                    Assert.Single(TestEnv.Click(early, "SaveButton_Click"));
+                    device.WaitFor("write ihr 15 = 0, 300, 0");
+                }
             }
         }
 

@@ -111,11 +111,14 @@ namespace FWOperator.Form
             {
                 this.ExtFMeterRatingCombo.Items.Add(this.FMeterInfos[i].Text);
             }
+            // A range is always selected, so Save has one before any load too.
+            this.ExtFMeterRatingCombo.SelectedIndex = 0;
 
             for (int i = 0; i < this.PSensorInfos.Length; i++)
             {
                 this.ExtPSensorRatingCombo.Items.Add(this.PSensorInfos[i].Text);
             }
+            this.ExtPSensorRatingCombo.SelectedIndex = 0;
         }
 
         private void ExternalSensorForm_Load(object sender, EventArgs e)
@@ -145,9 +148,10 @@ namespace FWOperator.Form
                 {
                     this.ExtFMeterCheckBox.CheckState = CheckState.Checked;
                     // FindString returns -1 when the type is advanced and was not listed because
-                    // advanced mode is off. In that case the combo shows no selection even though
-                    // the box is checked.
-                    this.ExtFMeterTypeCombo.SelectedIndex = this.ExtFMeterTypeCombo.FindString(ShowMessages.get(fmeter.Text));
+                    // advanced mode is off. The device's type is then listed too, so the box is
+                    // not checked with no selection and Save keeps the type.
+                    int fmeterIndex = this.ExtFMeterTypeCombo.FindString(ShowMessages.get(fmeter.Text));
+                    this.ExtFMeterTypeCombo.SelectedIndex = fmeterIndex >= 0 ? fmeterIndex : this.ExtFMeterTypeCombo.Items.Add(ShowMessages.get(fmeter.Text));
                 }
 
                 var fmeterrating = this.FMeterInfos[0];
@@ -205,7 +209,8 @@ namespace FWOperator.Form
                 else
                 {
                     this.ExtPSensorCheckBox.CheckState = CheckState.Checked;
-                    this.ExtPSensorTypeCombo.SelectedIndex = this.ExtPSensorTypeCombo.FindString(ShowMessages.get(psensor.Text));
+                    int psensorIndex = this.ExtPSensorTypeCombo.FindString(ShowMessages.get(psensor.Text));
+                    this.ExtPSensorTypeCombo.SelectedIndex = psensorIndex >= 0 ? psensorIndex : this.ExtPSensorTypeCombo.Items.Add(ShowMessages.get(psensor.Text));
                     this.ExtPSensorTypeCombo.Enabled = true;
                     this.ExtPSensorRatingCombo.Enabled = true;
                 }

@@ -198,6 +198,8 @@ namespace FWOperator.Form
             {
                 this.ExtFMeterRatingCombo.Items.Add(FMeterInfos[i].Text);
             }
+            // A range is always selected, so Save has one before any load too.
+            this.ExtFMeterRatingCombo.SelectedIndex = 0;
         }
 
         private void ExternalSensorForm_Load(object sender, EventArgs e)
@@ -223,7 +225,10 @@ namespace FWOperator.Form
                 else
                 {
                     this.ExtFMeterCheckBox.CheckState = Frm.CheckState.Checked;
-                    this.ExtFMeterTypeCombo.SelectedIndex = this.ExtFMeterTypeCombo.FindString(Common.ShowMessages.get(currentFMeterType.Text));
+                    // An advanced type that advanced mode off did not list is listed now, so Save
+                    // keeps it instead of writing zero.
+                    var typeIndex = this.ExtFMeterTypeCombo.FindString(Common.ShowMessages.get(currentFMeterType.Text));
+                    this.ExtFMeterTypeCombo.SelectedIndex = typeIndex >= 0 ? typeIndex : this.ExtFMeterTypeCombo.Items.Add(Common.ShowMessages.get(currentFMeterType.Text));
                 }
 
                 // If the registers match no known range, the first entry is shown, and saving
@@ -346,9 +351,8 @@ namespace FWOperator.Form
                     setData[2] = (ushort)sensorType.Id;
                 }
 
+                // A range is always selected, from the constructor on.
                 var ratingIndex = this.ExtFMeterRatingCombo.SelectedIndex;
-                // If no range is selected the index is -1 and this lookup throws, which neither
-                // catch below handles.
                 setData[3] = (ushort)FMeterInfos[ratingIndex].UpperMilli;
                 setData[4] = (ushort)FMeterInfos[ratingIndex].UpperMicro;
                 setData[5] = (ushort)FMeterInfos[ratingIndex].LowerMilli;

@@ -95,6 +95,8 @@ namespace FWOperator.Form
             {
                 ExtFMeterRatingCombo.Items.Add(FMeterInfos[i].Text);
             }
+            // A range is always selected, so Save has one before any load too.
+            ExtFMeterRatingCombo.SelectedIndex = 0;
         }
 
         #endregion
@@ -143,9 +145,10 @@ namespace FWOperator.Form
             {
                 ExtFMeterCheckBox.CheckState = CheckState.Checked;
                 // The combo holds localized texts, so the match goes by translated text. Outside
-                // advanced mode the advanced types are never added, and FindString then gives -1,
-                // which leaves the combo with no selection.
-                ExtFMeterTypeCombo.SelectedIndex = ExtFMeterTypeCombo.FindString(ShowMessages.get(sensorType.Text));
+                // advanced mode the advanced types are not listed, and FindString then gives -1;
+                // the device's type is then listed too, so Save keeps it.
+                int typeIndex = ExtFMeterTypeCombo.FindString(ShowMessages.get(sensorType.Text));
+                ExtFMeterTypeCombo.SelectedIndex = typeIndex >= 0 ? typeIndex : ExtFMeterTypeCombo.Items.Add(ShowMessages.get(sensorType.Text));
             }
 
             // Falls back to the first rating when the device's four registers match no entry, so

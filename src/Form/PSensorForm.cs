@@ -96,6 +96,8 @@ namespace FWOperator.Form
       {
         this.ExtPSensorRatingCombo.Items.Add(PSensorInfos[i].Text);
       }
+      // A rating is always selected, so Save has one before any load too.
+      this.ExtPSensorRatingCombo.SelectedIndex = 0;
     }
 
     /// <summary>
@@ -134,11 +136,13 @@ namespace FWOperator.Form
         else
         {
           this.ExtPSensorCheckBox.CheckState = CheckState.Checked;
-          // FindString returns -1 when the type is an advanced one hidden outside advanced mode,
-          // so the box can be checked with no type selected; saving then writes type 0.
-          this.ExtPSensorTypeCombo.SelectedIndex = this.ExtPSensorTypeCombo.FindString(
+          // FindString returns -1 when the type is an advanced one hidden outside advanced mode;
+          // the device's type is then listed too, so the box is not checked with no type selected
+          // and saving keeps the type.
+          int typeIndex = this.ExtPSensorTypeCombo.FindString(
             ShowMessages.get(psensorConfig.Text)
           );
+          this.ExtPSensorTypeCombo.SelectedIndex = typeIndex >= 0 ? typeIndex : this.ExtPSensorTypeCombo.Items.Add(ShowMessages.get(psensorConfig.Text));
           this.ExtPSensorTypeCombo.Enabled = true;
           this.ExtPSensorRatingCombo.Enabled = true;
         }
@@ -249,9 +253,8 @@ namespace FWOperator.Form
             psensorConfigs[0] = (ushort)pType.Id;
           }
 
-          // SelectedIndex is -1 when nothing is chosen, which would make the PSensorInfos lookup
-          // below throw IndexOutOfRangeException; refreshView always selects a rating while
-          // connected, but a form opened while disconnected leaves it unset.
+          // A rating is always selected: the constructor selects the first, refreshView the
+          // device's.
           var ratingIndex = this.ExtPSensorRatingCombo.SelectedIndex;
           psensorConfigs[1] = (ushort)PSensorInfos[ratingIndex].Upper;
           psensorConfigs[2] = (ushort)PSensorInfos[ratingIndex].Lower;

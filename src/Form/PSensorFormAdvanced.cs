@@ -106,6 +106,8 @@ namespace FWOperator.Form
             {
                 ExtPSensorRatingCombo.Items.Add(PSensorInfos[i].Text);
             }
+            // A rating is always selected, so Save has one before any load too.
+            ExtPSensorRatingCombo.SelectedIndex = 0;
         }
         private void ExternalSensorForm_Load(object sender, EventArgs e)
         {
@@ -141,9 +143,10 @@ namespace FWOperator.Form
                 else
                 {
                     ExtPSensorCheckBox.CheckState = CheckState.Checked;
-                    // FindString gives -1 when the type is hidden in non-advanced mode, which
-                    // leaves the combo box empty while the box stays checked.
-                    ExtPSensorTypeCombo.SelectedIndex = ExtPSensorTypeCombo.FindString(ShowMessages.get(type.Text));
+                    // FindString gives -1 when the type is hidden in non-advanced mode; the
+                    // device's type is then listed too, so Save keeps it.
+                    int typeIndex = ExtPSensorTypeCombo.FindString(ShowMessages.get(type.Text));
+                    ExtPSensorTypeCombo.SelectedIndex = typeIndex >= 0 ? typeIndex : ExtPSensorTypeCombo.Items.Add(ShowMessages.get(type.Text));
                     ExtPSensorTypeCombo.Enabled = true;
                     ExtPSensorRatingCombo.Enabled = true;
                 }
@@ -243,8 +246,8 @@ namespace FWOperator.Form
                             configs[2] = (ushort)type.Id;
                         }
 
-                        // The rating combo box stays filled even when disabled. After a load it
-                        // always has a selection, since refreshView sets one.
+                        // The rating combo box stays filled even when disabled. It always has a
+                        // selection: the constructor sets the first, refreshView the device's.
                         var info = PSensorInfos[ExtPSensorRatingCombo.SelectedIndex];
                         configs[3] = (ushort)info.Upper;
                         configs[4] = (ushort)info.Lower;
