@@ -176,9 +176,11 @@ namespace FWOperator.Tests
                 Assert.Equal("7", grid[1, 4].Value.ToString());
 
                 device.Set("ihr 124 = 65436");
+                device.Set("ihr 109 = 65535");
                 Assert.Empty(TestEnv.Click(page, "LoadButton_Click"));
-                // PSENSOR_RATING_LOWER is signed
+                // PSENSOR_RATING_LOWER and DEGITAL_VALUE_RESOLUTION are signed
                 Assert.Equal("-100", grid[1, 24].Value.ToString());
+                Assert.Equal("-1", grid[1, 9].Value.ToString());
                 // a person can edit the cell
                 Assert.False(grid[1, 4].ReadOnly);
                 grid[1, 4].Value = 8;
@@ -188,6 +190,7 @@ namespace FWOperator.Tests
                 Assert.Equal(42, written.Length);
                 Assert.Equal(new[] { 0, 1, 2024, 6, 8, 1 }, written.Take(6));
                 Assert.Equal(65436, written[24]);
+                Assert.Equal(65535, written[9]);
 
                 string file = Path.Combine(TestEnv.Dir, "Params.csv");
                 ParamsForm.StoreCSV(ParamsForm.LoadParams(), file);

@@ -110,8 +110,9 @@ namespace FWOperator.Form
             var ret = false;
             switch (i)
             {
-                // These six parameters are stored as raw 16-bit registers but mean signed values.
+                // These seven parameters are stored as raw 16-bit registers but mean signed values.
                 // Every other parameter is read as unsigned from 0 to 65535.
+                case (int)FWConnectorExt.Params.DEGITAL_VALUE_RESOLUTION:
                 case (int)FWConnectorExt.Params.FMETER_CONST_B:
                 case (int)FWConnectorExt.Params.FMETER_EXT_CONST_B:
                 case (int)FWConnectorExt.Params.PSENSOR_RATING_LOWER:
