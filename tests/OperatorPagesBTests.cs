@@ -132,6 +132,10 @@ namespace FWOperator.Tests
                     Assert.Contains("write ihr 1400 = 500, 1000, 0, 0, 0, 0, 0, 0, 0, 0, 200, 600, 0", device.WaitFor(" write "));
                     device.WaitFor("write ihr 1500 = 500, 1000, 0, 0, 0, 0, 0, 0, 0, 0, 1100, 1200, 0, 0, 0, 0, 0, 0, 0, 0, 1300, 1400, 0");
                     Assert.Equal("501", TestEnv.Field<TextBox>(page, "LeftText2").Text);
+
+                    // nothing written while disconnected: no success
+                    FWOperator.FW.FWController.Disconnect();
+                    Assert.Empty(TestEnv.Click(page, "SaveButton_Click"));
                 }
             }
         }

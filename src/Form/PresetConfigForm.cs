@@ -143,7 +143,7 @@ namespace FWOperator.Form
                 else lefts[i].Text = (prevMax + 1).ToString();
 
                 if (lefts[i].Text == "") FormUtil.SetNumericUpDown(rights[i], -1);
-                else if ((decimal)presetDatas[i].Flowrate > prevMax + 1)
+                else if ((decimal)presetDatas[i].Flowrate >= prevMax + 1)
                 {
                     FormUtil.SetNumericUpDown(rights[i], presetDatas[i].Flowrate);
                     prevMax = (int)(rights[i].Value);
@@ -350,9 +350,10 @@ namespace FWOperator.Form
 
         /// <summary>
         /// Sends the validated arrays in the same word layout LoadParams reads: the press block
-        /// first, then the shape block with the upper bounds repeated.
+        /// first, then the shape block with the upper bounds repeated. Returns false when the
+        /// device is not connected or a Modbus error occurred.
         /// </summary>
-        private void SaveParams()
+        private bool SaveParams()
         {
             try
             {
@@ -374,6 +375,7 @@ namespace FWOperator.Form
                         values[2 * areaSize + i] = newUpRates[i];
                     }
                     FWController.SetPresetShapeTuneInfoParamsSync(values);
+                    return true;
                 }
             }
             catch (ModbusMaster.ModbusDataLinkException ex)
@@ -386,6 +388,7 @@ namespace FWOperator.Form
                 MessageBox.Show(Messages.get("FWO_220", exAppProtocol.FunctionCode.ToString(), exAppProtocol.ExceptionCode.ToString()));
                 logger.Warn(exAppProtocol, Messages.get("FWO_220", exAppProtocol.FunctionCode.ToString(), exAppProtocol.ExceptionCode.ToString()));
             }
+            return false;
         }
 
         /// <summary>
@@ -461,8 +464,10 @@ namespace FWOperator.Form
                     // anything reaches the device.
                     int inputSize = getAndValidateInputValues();
                     UpdateInputParams(inputSize);
-                    SaveParams();
-                    MessageBox.Show(Messages.get("FWO_421"));
+                    if (SaveParams())
+                    {
+                        MessageBox.Show(Messages.get("FWO_421"));
+                    }
                 }
                 catch (ArgumentException ex) { logger.Debug(ex, "Illegal Augument."); }
             }
