@@ -162,6 +162,18 @@ namespace FWOperator.Tests
                 TestEnv.Pump(500);
                 Assert.Empty(TestEnv.Click(page, "StopButton_Click"));
                 device.WaitFor("write coil 1 = 1");
+
+                // the buttons a disconnect turned off come back with the link
+                FWOperator.FW.FWController.Disconnect();
+                TestEnv.Pump(500);
+                Assert.False(TestEnv.Field<Button>(page, "CPSaveButton").Enabled);
+                device.Connect();
+                TestEnv.Pump(500);
+                Assert.True(TestEnv.Field<Button>(page, "CPSaveButton").Enabled);
+
+                // a device that no longer answers is reported on reload
+                device.Kill();
+                Assert.Single(TestEnv.Click(page, "CPLoadButton_Click"));
                 page.Dispose();
             }
         }

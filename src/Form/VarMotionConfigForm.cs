@@ -854,9 +854,22 @@ namespace FWOperator.Form
         /// </summary>
         private void CPLoadButton_Click(object sender, EventArgs e)
         {
-            loadVarMotionConfig();
+            try
+            {
+                loadVarMotionConfig();
 
-            updateCPChart();
+                updateCPChart();
+            }
+            catch (ModbusDataLinkException ql)
+            {
+                MessageBox.Show(Messages.get("FWO_204", ql.Message));
+                logger.Info(Messages.get("FWO_204", ql.Message));
+            }
+            catch (ModbusApplicationException qlx)
+            {
+                MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+            }
         }
 
 
@@ -1030,6 +1043,15 @@ namespace FWOperator.Form
                     FlowrateUpDown.DecimalPlaces = places;
                     FlowrateUpDown.Increment = inc;
                 }
+
+                // What the disconnected branch below turned off comes back on.
+                FlowrateUButton.Enabled = true;
+                FlowrateDButton.Enabled = true;
+                PressureUButton.Enabled = true;
+                PressureDButton.Enabled = true;
+                ReverseButton.Enabled = true;
+                CPChartButton.Enabled = true;
+                CPSaveButton.Enabled = true;
 
                 // Mode changes are allowed only while the wing is stopped.
                 if (fwstatus.WingState == global::FW.FWConnector.WingState.STOPPED)
