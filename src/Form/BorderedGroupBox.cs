@@ -91,6 +91,8 @@ namespace FWOperator.Form
                 g.FillRectangle(bBrush, indent, 0, strSize.Width, strSize.Height);
                 g.DrawString(this.Text, this.Font, tBrush, indent, 0);
             }
+            tBrush.Dispose();
+            bBrush.Dispose();
         }
         protected override void Dispose(bool disposing)
         {

@@ -55,6 +55,15 @@ namespace FWOperator.Form
             // and disabled button for the cell.
             if (!this.enabledValue)
             {
+                // Draw the cell background, if specified.
+                if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)
+                {
+                    using (var cellBackground = new SolidBrush(cellStyle.BackColor))
+                    {
+                        graphics.FillRectangle(cellBackground, cellBounds);
+                    }
+                }
+
                 // Draw the cell border, if specified.
                 if ((paintParts & DataGridViewPaintParts.Border) == DataGridViewPaintParts.Border)
                 {

@@ -210,9 +210,9 @@ namespace FWOperator.Form
                     // already set keep their new values.
                     for (int i = 0; i < fwStatus.ExtParams.Length; i++)
                     {
-                        // The cast to short drops everything above 16 bits, so a CSV value of
-                        // 70000 shows up as 4464 and passes no range check until Save.
-                        ExtParamsDataGrid[1, i].Value = (short)datas[i].Value;
+                        // A 16-bit value shows signed, as Load shows it; a value outside 16 bits,
+                        // such as 70000, shows as it is, so Save's range check refuses it.
+                        ExtParamsDataGrid[1, i].Value = datas[i].Value >= short.MinValue && datas[i].Value <= ushort.MaxValue ? (short)datas[i].Value : datas[i].Value;
                     }
                 }
                 catch (Exception ex)
