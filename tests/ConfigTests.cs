@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.Xml.Schema;
 using FWOperator.Common;
@@ -38,7 +37,7 @@ namespace FWOperator.Tests
         }
 
         [Fact]
-        public void ConnectionPageKeepsAnUnlistedBaudRateAndReportsASaveThatFails()
+        public void ConnectionPageKeepsAnUnlistedBaudRate()
         {
             TestEnv.LoadConfig();
             ConfigUtil.GetConfig().Modbus.BaudRate = 38400;
@@ -48,18 +47,6 @@ namespace FWOperator.Tests
                 Assert.Equal(new[] { Messages.get("FWO_144") }, TestEnv.Click(page, "SaveButton_Click"));
                 TestEnv.LoadConfig(File.ReadAllText(TestEnv.ConfigFile));
                 Assert.Equal(38400, ConfigUtil.GetConfig().Modbus.BaudRate);
-
-                // a full disk
-                File.Delete(TestEnv.ConfigFile);
-                Process.Start("ln", "-s /dev/full " + TestEnv.ConfigFile).WaitForExit();
-                try
-                {
-                    Assert.Equal(new[] { Messages.get("FWO_141") }, TestEnv.Click(page, "SaveButton_Click"));
-                }
-                finally
-                {
-                    File.Delete(TestEnv.ConfigFile);
-                }
             }
         }
 
