@@ -756,7 +756,7 @@ namespace FWOperator.FW
         public ushort[] GetVarMotionConfigRAMParams(byte address)
         {
             // Reads exactly one config's worth, 58 registers, at 700 to 757.
-            return this.modbus.ReadUshorts(address, ReadHoldingRegistersInternal, VarMotionConfigRAMStartAddress, (ushort)VarMotionConfigParamSize);
+            return this.modbus.ReadUshorts(address, ReadHoldingRegistersInternal, VarMotionConfigRAMStartAddress, VarMotionConfigParamSize);
         }
 
         public void SetVarMotionConfigRAMParams(byte address, ushort[] values)
