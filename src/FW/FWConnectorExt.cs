@@ -527,7 +527,7 @@ namespace FWOperator.FW
         {
             // Unlike the rest of this class, this uses the master's standard input-register read,
             // at address 12 with a count of 2.
-            return this.modbus.ReadInputRegisters(address, 12, 2);
+            return this.modbus.ReadInputRegisters(address, (ushort)InputRegister.CurrentFlowrate, 2);
         }
 
         /// <summary>
