@@ -386,14 +386,14 @@ namespace FWOperator.FW
         /// </summary>
         public static void SetTargetFlowrateAsync(decimal value)
         {
-            if (fwStatus.Params[9] == 0)
+            if (fwStatus.Params[PARAMS_INDEX_FULLSCALE] == 0)
             {
                 return;
             }
 
             // Example: value 50, FlowrateRatingUpper 100 and Params[9] 1000 give 500.
-            decimal rate = (decimal)value / (decimal)fwStatus.FlowrateRatingUpper * fwStatus.Params[9];
-            var x = fwStatus.Params[9];
+            decimal rate = (decimal)value / (decimal)fwStatus.FlowrateRatingUpper * fwStatus.Params[PARAMS_INDEX_FULLSCALE];
+            var x = fwStatus.Params[PARAMS_INDEX_FULLSCALE];
             // With flow tuning off, the cap is raised to 110 % of Params[9]. Example: 1000 gives a
             // cap of 1100.
             x = fwStatus.IsEnableFlowTune ? x : (ushort)(x * 1.1);
@@ -444,16 +444,16 @@ namespace FWOperator.FW
         /// </summary>
         private static ushort setRequestPress(ushort value)
         {
-            if (value > fwStatus.Params[9])
+            if (value > fwStatus.Params[PARAMS_INDEX_FULLSCALE])
             {
-                value = fwStatus.Params[9];
+                value = fwStatus.Params[PARAMS_INDEX_FULLSCALE];
             }
             RequestPress = value;
             return value;
         }
         public static void SetPressAsync(ushort value)
         {
-            if (fwStatus.Params[9] == 0)
+            if (fwStatus.Params[PARAMS_INDEX_FULLSCALE] == 0)
             {
                 return;
             }
@@ -466,7 +466,7 @@ namespace FWOperator.FW
         /// </summary>
         public static void SetPressSync(ushort value)
         {
-            if (fwStatus.Params[9] == 0)
+            if (fwStatus.Params[PARAMS_INDEX_FULLSCALE] == 0)
             {
                 return;
             }
@@ -619,7 +619,7 @@ namespace FWOperator.FW
         /// </summary>
         public static void ResetPresetSync()
         {
-            int flowrate = GetFWStatus().Params[9];
+            int flowrate = GetFWStatus().Params[PARAMS_INDEX_FULLSCALE];
             var presetDatas = CommunicaitonRetryer.TryCommunicationUntilSuccess(() => PresetConfigForm.LoadParams());
             System.Threading.Thread.Sleep(STATUS_UPDATE_TIMEOUT_MIN);
             int pulsation1 = 0;
