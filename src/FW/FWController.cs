@@ -392,7 +392,7 @@ namespace FWOperator.FW
             }
 
             // Example: value 50, FlowrateRatingUpper 100 and Params[9] 1000 give 500.
-            decimal rate = (decimal)value / (decimal)fwStatus.FlowrateRatingUpper * fwStatus.Params[PARAMS_INDEX_FULLSCALE];
+            decimal rate = value / fwStatus.FlowrateRatingUpper * fwStatus.Params[PARAMS_INDEX_FULLSCALE];
             var x = fwStatus.Params[PARAMS_INDEX_FULLSCALE];
             // With flow tuning off, the cap is raised to 110 % of Params[9]. Example: 1000 gives a
             // cap of 1100.
