@@ -393,13 +393,13 @@ namespace FWOperator.FW
 
             // Example: value 50, FlowrateRatingUpper 100 and Params[9] 1000 give 500.
             decimal rate = value / fwStatus.FlowrateRatingUpper * fwStatus.Params[PARAMS_INDEX_FULLSCALE];
-            var x = fwStatus.Params[PARAMS_INDEX_FULLSCALE];
+            var maxRate = fwStatus.Params[PARAMS_INDEX_FULLSCALE];
             // With flow tuning off, the cap is raised to 110 % of Params[9]. Example: 1000 gives a
             // cap of 1100.
-            x = fwStatus.IsEnableFlowTune ? x : (ushort)(x * 1.1);
-            if (rate > x)
+            maxRate = fwStatus.IsEnableFlowTune ? maxRate : (ushort)(maxRate * 1.1);
+            if (rate > maxRate)
             {
-                rate = x;
+                rate = maxRate;
             }
             else if (rate < 0)
             {
