@@ -116,7 +116,7 @@ namespace FWOperator.FW
                         fwStatus.InputRegisterInternals = connector.GetInputRegisterInternals(info.SlaveAddress);
 
                         // check firmware version
-                        int ivMajor = fwStatus.InputRegisterInternals[0] / 100;
+                        int ivMajor = fwStatus.InputRegisterInternals[(int)FWConnectorExt.InputRegisterInternal.VERSION] / 100;
                         // Example: an internal value of 312 gives major 3, which is accepted. The
                         // values listed in COMPATIBLE_MAJOR_VERSIONS are the only majors allowed.
                         if (!COMPATIBLE_MAJOR_VERSIONS.Contains(ivMajor))
