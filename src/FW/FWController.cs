@@ -1078,7 +1078,7 @@ namespace FWOperator.FW
                 // 10 (see below) clears the device counters.
                 for (int i = 0; i < 8; i++)
                 {
-                    ushort regoff = (ushort)(11 + i);
+                    ushort regoff = (ushort)((int)ModbusRtuMaster.Diagnostic.BusMessageCount + i);
                     fwStatus.Diagnostics[i] = connector.GetModbusMaster().Diagnostics(info.SlaveAddress, regoff, null);
                 }
             }
