@@ -1078,8 +1078,8 @@ namespace FWOperator.FW
                 // 10 (see below) clears the device counters.
                 for (int i = 0; i < 8; i++)
                 {
-                    ushort regoff = (ushort)((int)ModbusRtuMaster.Diagnostic.BusMessageCount + i);
-                    fwStatus.Diagnostics[i] = connector.GetModbusMaster().Diagnostics(info.SlaveAddress, regoff, null);
+                    ushort subFunction = (ushort)((int)ModbusRtuMaster.Diagnostic.BusMessageCount + i);
+                    fwStatus.Diagnostics[i] = connector.GetModbusMaster().Diagnostics(info.SlaveAddress, subFunction, null);
                 }
             }
             return fwStatus.Diagnostics;
