@@ -1161,8 +1161,8 @@ namespace FWOperator.FW
                         {
                             statusUpdateCounter++;
                             var result = connector.GetCurrentFlowrateAndPressure(info.SlaveAddress);
-                            fwStatus.InputRegisters[12] = result[0];
-                            fwStatus.InputRegisters[13] = result[1];
+                            fwStatus.InputRegisters[(int)InputRegister.CurrentFlowrate] = result[0];
+                            fwStatus.InputRegisters[(int)InputRegister.PText] = result[1];
                             // Returning here skips every set point write on the fast ticks, so
                             // pending requests go out only on ticks that do a full read.
                             return;
@@ -1198,7 +1198,7 @@ namespace FWOperator.FW
                     {
                         if (RequestTargetFlowrate == currentRequestTargetFlowrate)
                         {
-                            RequestTargetFlowrate = currentRequestTargetFlowrate = fwStatus.InputRegisters[11];
+                            RequestTargetFlowrate = currentRequestTargetFlowrate = fwStatus.InputRegisters[(int)InputRegister.TargetFlowrate];
                         }
                     }
                 }
