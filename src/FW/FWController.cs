@@ -809,17 +809,17 @@ namespace FWOperator.FW
                 if (ret != null)
                 {
                     fwStatus.ModeConfigs.Clear();
-                    for (int i = 0; i < 11; i++)
+                    for (int i = 0; i < FWConnectorExt.ModeConfigCount; i++)
                     {
                         fwStatus.ModeConfigs.Add(new ModeConfigData()
                         {
                             Id = (ushort)i,
-                            SpeedConfigId = ret[i * 7 + 1],
-                            WingMotionId = ret[i * 7 + 2],
-                            ShapeDownId = ret[i * 7 + 3],
-                            ShapeUpId = ret[i * 7 + 4],
-                            TunedDataId = ret[i * 7 + 5],
-                            IsReadOnly = ret[i * 7 + 6]
+                            SpeedConfigId = ret[i * FWConnectorExt.ModeConfigParamsSize + 1],
+                            WingMotionId = ret[i * FWConnectorExt.ModeConfigParamsSize + 2],
+                            ShapeDownId = ret[i * FWConnectorExt.ModeConfigParamsSize + 3],
+                            ShapeUpId = ret[i * FWConnectorExt.ModeConfigParamsSize + 4],
+                            TunedDataId = ret[i * FWConnectorExt.ModeConfigParamsSize + 5],
+                            IsReadOnly = ret[i * FWConnectorExt.ModeConfigParamsSize + 6]
                         });
                     }
                 }
