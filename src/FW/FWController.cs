@@ -846,8 +846,8 @@ namespace FWOperator.FW
             {
                 // Each variable motion configuration is 58 registers. Example: id 3 starts at
                 // offset 174. The ushort cast wraps for ids above 1129.
-                ushort regoff = (ushort)(id * 58);
-                return connector.GetVarMotionConfigParams(info.SlaveAddress, regoff, 58);
+                ushort regoff = (ushort)(id * FWConnectorExt.VarMotionConfigParamSize);
+                return connector.GetVarMotionConfigParams(info.SlaveAddress, regoff, FWConnectorExt.VarMotionConfigParamSize);
             }
             return null;
         }
@@ -856,7 +856,7 @@ namespace FWOperator.FW
         {
             if (IsConnected)
             {
-                ushort regoff = (ushort)(id * 58);
+                ushort regoff = (ushort)(id * FWConnectorExt.VarMotionConfigParamSize);
                 connector.SetVarMotionConfigParams(info.SlaveAddress, regoff, list);
             }
         }
