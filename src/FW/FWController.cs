@@ -892,8 +892,8 @@ namespace FWOperator.FW
             if (IsConnected)
             {
                 // Tuned data blocks are 9 registers each. Example: id 10 starts at offset 90.
-                ushort regoff = (ushort)(id * 9);
-                return connector.GetTunedDataParams(info.SlaveAddress, regoff, 9);
+                ushort regoff = (ushort)(id * FWConnectorExt.TunedDataParamSize);
+                return connector.GetTunedDataParams(info.SlaveAddress, regoff, FWConnectorExt.TunedDataParamSize);
             }
             return null;
         }
@@ -902,7 +902,7 @@ namespace FWOperator.FW
         {
             if (IsConnected)
             {
-                ushort regoff = (ushort)(id * 9);
+                ushort regoff = (ushort)(id * FWConnectorExt.TunedDataParamSize);
                 connector.SetTunedDataParams(info.SlaveAddress, regoff, list);
             }
         }
