@@ -914,13 +914,13 @@ namespace FWOperator.FW
                 // 10 speed configs, each 14 registers apart, of which only the first GetSize()
                 // entries are read.
                 ushort[] regs = connector.GetSpeedConfigParams(info.SlaveAddress);
-                fwStatus.SpeedConfigs = new SpeedConfigData[10].ToList();
-                for (int speedConfigId = 0; speedConfigId < 10; speedConfigId++)
+                fwStatus.SpeedConfigs = new SpeedConfigData[FWConnectorExt.SpeedConfigCount].ToList();
+                for (int speedConfigId = 0; speedConfigId < FWConnectorExt.SpeedConfigCount; speedConfigId++)
                 {
                     fwStatus.SpeedConfigs[speedConfigId] = new SpeedConfigData();
                     for (int i = 0; i < SpeedConfigData.GetSize(); i++)
                     {
-                        fwStatus.SpeedConfigs[speedConfigId].Set(i, regs[speedConfigId * 14 + i]);
+                        fwStatus.SpeedConfigs[speedConfigId].Set(i, regs[speedConfigId * FWConnectorExt.SpeedConfigParamsSize + i]);
                     }
                 }
                 return regs;
@@ -932,7 +932,7 @@ namespace FWOperator.FW
         {
             if (IsConnected)
             {
-                ushort regoff = (ushort)(id * 14);
+                ushort regoff = (ushort)(id * FWConnectorExt.SpeedConfigParamsSize);
                 connector.SetSpeedConfigParams(info.SlaveAddress, regoff, list);
             }
         }
