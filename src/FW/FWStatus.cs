@@ -224,7 +224,7 @@ namespace FWOperator.FW
         /// ModeConfigs must already hold an entry at ModeId, or this throws.
         /// </summary>
         public bool IsFlashMode => ModeConfigs[ModeId].WingMotionId == (int)FWConnector.DefaultWingMotonId.Flash;
-        public bool IsFixedMode => ModeId == 10;
+        public bool IsFixedMode => ModeId == FWConnectorExt.FixedModeId;
         public bool IsPulsationStableEnabled
         {
             get
