@@ -310,7 +310,7 @@ namespace FWOperator.FW
         public ushort[] InputRegisterInternals = new ushort[Enum.GetNames(typeof(FWConnectorExt.InputRegisterInternal)).Length];
         public ushort[] HoldingRegisterInternals = new ushort[Enum.GetNames(typeof(FWConnectorExt.HoldingRegisterInternal)).Length];
 
-        public ushort[] CheckPoint = new UInt16[26];
+        public ushort[] CheckPoint = new UInt16[FWConnectorExt.CheckPointsSize];
 
         public ushort[] FlowTuneInfo = new ushort[Enum.GetNames(typeof(FWConnectorExt.FlowTuneInfo)).Length];
         public ushort[] PressTuneInfo = new ushort[Enum.GetNames(typeof(FWConnectorExt.PressTuneInfo)).Length];
