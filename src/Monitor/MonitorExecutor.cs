@@ -1,6 +1,7 @@
 using FWOperator.Common;
 using FWOperator.Config;
 using FWOperator.FW;
+using FW;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -371,12 +372,12 @@ namespace FWOperator.Monitor
             // the moment of the sample. Otherwise the fields keep their defaults.
             if (ConfigUtil.GetConfig().IsAdvancedMode)
             {
-                monitorData.UAngle = status.InputRegisters[6];
-                monitorData.DAngle = status.InputRegisters[7];
+                monitorData.UAngle = status.InputRegisters[(int)FWConnector.InputRegister.WingUAngle];
+                monitorData.DAngle = status.InputRegisters[(int)FWConnector.InputRegister.WingDAngle];
             }
             if (ConfigUtil.GetConfig().EnabledFeedbackLog)
             {
-    			monitorData.FlowState = status.InputRegisters[10];
+    			monitorData.FlowState = status.InputRegisters[(int)FWConnector.InputRegister.FlowState];
                 monitorData.PressTune = status.PressTuneInfo[22];
                 monitorData.DownRate = status.ShapeTuneInfo[35];
                 monitorData.UpRate = status.ShapeTuneInfo[36];
@@ -481,13 +482,13 @@ namespace FWOperator.Monitor
                                     // and feedback columns can come from a later read than the
                                     // flow and pressure in the same row.
                                     var status = FWController.GetFWStatus();
-                                    logData.UAngel = status.InputRegisters[6];
-                                    logData.DAngel = status.InputRegisters[7];
+                                    logData.UAngel = status.InputRegisters[(int)FWConnector.InputRegister.WingUAngle];
+                                    logData.DAngel = status.InputRegisters[(int)FWConnector.InputRegister.WingDAngle];
                                 }
                                 if (config.EnabledFeedbackLog)
                                 {
                                     var status = FWController.GetFWStatus();
-                                    logData.FlowState = status.InputRegisters[10];
+                                    logData.FlowState = status.InputRegisters[(int)FWConnector.InputRegister.FlowState];
                                     logData.PressTune = status.PressTuneInfo[22];
                                     logData.DownRate = status.ShapeTuneInfo[35];
                                     logData.UpRate = status.ShapeTuneInfo[36];                                    
