@@ -378,9 +378,9 @@ namespace FWOperator.Monitor
             if (ConfigUtil.GetConfig().EnabledFeedbackLog)
             {
     			monitorData.FlowState = status.InputRegisters[(int)FWConnector.InputRegister.FlowState];
-                monitorData.PressTune = status.PressTuneInfo[22];
-                monitorData.DownRate = status.ShapeTuneInfo[35];
-                monitorData.UpRate = status.ShapeTuneInfo[36];
+                monitorData.PressTune = status.PressTuneInfo[(int)FWConnectorExt.PressTuneInfo.PRESS];
+                monitorData.DownRate = status.ShapeTuneInfo[(int)FWConnectorExt.ShapeTuneInfo.DOWN_RATE];
+                monitorData.UpRate = status.ShapeTuneInfo[(int)FWConnectorExt.ShapeTuneInfo.UP_RATE];
             }
             lock (measureList)
             {
@@ -489,9 +489,9 @@ namespace FWOperator.Monitor
                                 {
                                     var status = FWController.GetFWStatus();
                                     logData.FlowState = status.InputRegisters[(int)FWConnector.InputRegister.FlowState];
-                                    logData.PressTune = status.PressTuneInfo[22];
-                                    logData.DownRate = status.ShapeTuneInfo[35];
-                                    logData.UpRate = status.ShapeTuneInfo[36];                                    
+                                    logData.PressTune = status.PressTuneInfo[(int)FWConnectorExt.PressTuneInfo.PRESS];
+                                    logData.DownRate = status.ShapeTuneInfo[(int)FWConnectorExt.ShapeTuneInfo.DOWN_RATE];
+                                    logData.UpRate = status.ShapeTuneInfo[(int)FWConnectorExt.ShapeTuneInfo.UP_RATE];                                    
                                 }
                                 csv.WriteRecord(logData);
                                 csv.NextRecord();
