@@ -15,7 +15,7 @@ namespace FWOperator.Tests
     /// The settings pages Mode, Stable, Maintenance, Safety and Other, hosted as ConfigForm hosts
     /// them, against the device stand-in.
     /// </summary>
-    public class OperatorPagesATests : IDisposable
+    public class ModeStableMaintenanceSafetyOtherPagesTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
