@@ -19,7 +19,7 @@ namespace FWOperator.Tests
     /// MonitorConfigForm, hosted as ConfigForm.CreatePanel hosts them and driven through their own
     /// handlers.
     /// </summary>
-    public class OperatorPagesBTests
+    public class SensorFeedbackAndMonitorPagesTests
     {
         [Fact]
         public void FMeterPageLoadsAndSavesTheExternalFlowMeter()
