@@ -13,7 +13,7 @@ namespace FWOperator.Tests
     /// The service-engineer pages ConfigForm creates in advanced mode, driven through their own
     /// handlers against the device stand-in.
     /// </summary>
-    public class MissingPagesTests
+    public class StoredConfigAndAdjustmentPagesTests
     {
         private static void Click(object page, string button)
         {
