@@ -13,7 +13,7 @@ namespace FWOperator.Tests
     /// <summary>
     /// ConfigForm: its tree by connection and model, and the page each node shows.
     /// </summary>
-    public class ShellTests
+    public class ConfigFormTests
     {
         private static List<string> NodeNames(TreeNodeCollection nodes)
         {
