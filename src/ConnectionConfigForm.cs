@@ -167,8 +167,7 @@ namespace FWOperator
             saveConfig();
             // The info is rebuilt from the config just saved, so the connection uses exactly what
             // was persisted.
-            ConnectionInfo info = new ConnectionInfo(ConfigUtil.GetConfig().Modbus);
-            Connect(info);
+            Connect(new ConnectionInfo(ConfigUtil.GetConfig().Modbus));
             // The form closes only on success; after a failure it stays open so the settings can
             // be changed and retried.
             if (FWController.IsConnected)
