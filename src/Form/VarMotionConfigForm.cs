@@ -261,15 +261,15 @@ namespace FWOperator.Form
                     MessageBox.Show("WingMotionIdが0～7の動作モードIDを選択してください。動作モード=" + mode.Id + ", WingMotionId=" + mode.WingMotionId);
                 }
             }
-            catch (ModbusDataLinkException ql)
+            catch (ModbusDataLinkException ex)
             {
-                MessageBox.Show(Messages.get("FWO_204", ql.Message));
-                logger.Info(Messages.get("FWO_204", ql.Message));
+                MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                logger.Info(Messages.get("FWO_204", ex.Message));
             }
-            catch (ModbusApplicationException qlx)
+            catch (ModbusApplicationException ex)
             {
-                MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
-                logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
             }
         }
 
@@ -308,15 +308,15 @@ namespace FWOperator.Form
 
                         MessageBox.Show("セーブしました。");
                     }
-                    catch (ModbusDataLinkException ql)
+                    catch (ModbusDataLinkException ex)
                     {
-                        MessageBox.Show(Messages.get("FWO_204", ql.Message));
-                        logger.Info(Messages.get("FWO_204", ql.Message));
+                        MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                        logger.Info(Messages.get("FWO_204", ex.Message));
                     }
-                    catch (ModbusApplicationException qlx)
+                    catch (ModbusApplicationException ex)
                     {
-                        MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
-                        logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                        MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                        logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
                     }
                 }
             }
@@ -676,15 +676,15 @@ namespace FWOperator.Form
                 var lastRateR = decimal.Parse(DownhillDataGrid[1, 0].Value.ToString());
                 graphR.Points.AddXY(SwitchPointUpDown.Value, lastRateR);
             }
-            catch (ModbusDataLinkException ql)
+            catch (ModbusDataLinkException ex)
             {
-                MessageBox.Show(Messages.get("FWO_204", ql.Message));
-                logger.Info(Messages.get("FWO_204", ql.Message));
+                MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                logger.Info(Messages.get("FWO_204", ex.Message));
             }
-            catch (ModbusApplicationException qlx)
+            catch (ModbusApplicationException ex)
             {
-                MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
-                logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
             }
         }
 
@@ -835,15 +835,15 @@ namespace FWOperator.Form
 
                     if (re) FWController.StartSync();
                 }
-                catch (ModbusDataLinkException ql)
+                catch (ModbusDataLinkException ex)
                 {
-                    MessageBox.Show(Messages.get("FWO_204", ql.Message));
-                    logger.Info(Messages.get("FWO_204", ql.Message));
+                    MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                    logger.Info(Messages.get("FWO_204", ex.Message));
                 }
-                catch (ModbusApplicationException qlx)
+                catch (ModbusApplicationException ex)
                 {
-                    MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
-                    logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                    MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                    logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
                 }
             }
         }
@@ -860,15 +860,15 @@ namespace FWOperator.Form
 
                 updateCPChart();
             }
-            catch (ModbusDataLinkException ql)
+            catch (ModbusDataLinkException ex)
             {
-                MessageBox.Show(Messages.get("FWO_204", ql.Message));
-                logger.Info(Messages.get("FWO_204", ql.Message));
+                MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                logger.Info(Messages.get("FWO_204", ex.Message));
             }
-            catch (ModbusApplicationException qlx)
+            catch (ModbusApplicationException ex)
             {
-                MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
-                logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
             }
         }
 
@@ -907,15 +907,15 @@ namespace FWOperator.Form
                 }
                 FWController.StartSync();
             }
-            catch (ModbusDataLinkException ql)
+            catch (ModbusDataLinkException ex)
             {
-                MessageBox.Show(Messages.get("FWO_204", ql.Message));
-                logger.Info(ql, Messages.get("FWO_204", ql.Message));
+                MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                logger.Info(ex, Messages.get("FWO_204", ex.Message));
             }
-            catch (ModbusApplicationException qlx)
+            catch (ModbusApplicationException ex)
             {
-                MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
-                logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
             }
         }
 
@@ -925,15 +925,15 @@ namespace FWOperator.Form
             {
                 FWController.StopSync();
             }
-            catch (ModbusDataLinkException ql)
+            catch (ModbusDataLinkException ex)
             {
-                MessageBox.Show(Messages.get("FWO_204", ql.Message));
-                logger.Info(ql, Messages.get("FWO_204", ql.Message));
+                MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                logger.Info(ex, Messages.get("FWO_204", ex.Message));
             }
-            catch (ModbusApplicationException qlx)
+            catch (ModbusApplicationException ex)
             {
-                MessageBox.Show(Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
-                logger.Warn(qlx, Messages.get("FWO_220", qlx.FunctionCode.ToString(), qlx.ExceptionCode.ToString()));
+                MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
             }
         }
 
