@@ -347,7 +347,7 @@ namespace FWOperator.Form
             {
                 ushort[] regsFWStatus = null;
                 var s = (ushort)(start + sizeOnetime * i);
-                var sz = (ushort)(sizeOnetime);
+                var sz = sizeOnetime;
                 var read_succd = false;
                 // Each block is tried up to retryCount times. If every try fails, that block is
                 // skipped and its angles are left out of the chart instead of aborting the whole
