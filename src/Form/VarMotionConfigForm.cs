@@ -403,22 +403,22 @@ namespace FWOperator.Form
 
         private void FlowrateUButton_Click(object sender, EventArgs e)
         {
-            updateMeasureChart(1000, true);
+            updateMeasureChart(FWConnectorExt.StatsUFlowrateAveAddress, true);
         }
 
         private void FlowrateDButton_Click(object sender, EventArgs e)
         {
-            updateMeasureChart(4000, true);
+            updateMeasureChart(FWConnectorExt.StatsDFlowrateAveAddress, true);
         }
 
         private void PressureUButton_Click(object sender, EventArgs e)
         {
-            updateMeasureChart(2500, false);
+            updateMeasureChart(FWConnectorExt.StatsUPressureAveAddress, false);
         }
 
         private void PressureDButton_Click(object sender, EventArgs e)
         {
-            updateMeasureChart(5500, false);
+            updateMeasureChart(FWConnectorExt.StatsDPressureAveAddress, false);
         }
 
         /// <summary>
