@@ -388,11 +388,11 @@ namespace FWOperator.Form
                         double value = (short)regsFWStatus[j];
                         if (isFlowmeter)
                         {
-                            value = value / fwstatus.Params[9] * (double)fwstatus.FlowrateRatingUpper;
+                            value = value / fwstatus.Params[FWController.PARAMS_INDEX_FULLSCALE] * (double)fwstatus.FlowrateRatingUpper;
                         }
                         else
                         {
-                            value = value / fwstatus.Params[9] * (double)fwstatus.PressureRatingUpper;
+                            value = value / fwstatus.Params[FWController.PARAMS_INDEX_FULLSCALE] * (double)fwstatus.PressureRatingUpper;
                         }
 
                         series.Points.AddXY(s + j, value);
