@@ -703,7 +703,7 @@ namespace FWOperator.Form
         /// </summary>
         private void updateVarMotionConfig()
         {
-            var regs = new ushort[58];
+            var regs = new ushort[FWConnectorExt.VarMotionConfigParamSize];
             var i = 0;
 
             regs[i++] = (ushort)loadedId;
