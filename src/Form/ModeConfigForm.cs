@@ -349,11 +349,11 @@ namespace FWOperator.Form
                 FWController.GetFlowTuneInfoSync();
                 FWController.GetPressTuneInfoSync();
                 FWController.GetShapeTuneInfoSync();
-                ushort correctRateFB = status.FlowTuneInfo[7];
+                ushort correctRateFB = status.FlowTuneInfo[(int)FWConnectorExt.FlowTuneInfo.CORRECT_RATE];
                 FlowrateMultiplyText.Text = correctRateFB.ToString();
-                Pulsation1Text.Text = status.PressTuneInfo[22].ToString();
-                Pulsation2Text.Text = status.ShapeTuneInfo[35].ToString();
-                Pulsation3Text.Text = status.ShapeTuneInfo[36].ToString();
+                Pulsation1Text.Text = status.PressTuneInfo[(int)FWConnectorExt.PressTuneInfo.PRESS].ToString();
+                Pulsation2Text.Text = status.ShapeTuneInfo[(int)FWConnectorExt.ShapeTuneInfo.DOWN_RATE].ToString();
+                Pulsation3Text.Text = status.ShapeTuneInfo[(int)FWConnectorExt.ShapeTuneInfo.UP_RATE].ToString();
             }
         }
 
