@@ -115,9 +115,9 @@ namespace FWOperator.Form
             {
                 configs.Add(new ModeConfigItem
                 {
-                    Id = 10,
+                    Id = FWConnectorExt.FixedModeId,
                     InUse = false,
-                    Name = modeData.Names[10]
+                    Name = modeData.Names[FWConnectorExt.FixedModeId]
                 });
             }
             modeConfigItemBindingSource.DataSource = configs;
