@@ -180,7 +180,7 @@ namespace FWOperator.Form
                 Pulsation1 = 1000,
                 Pulsation2 = 1000,
                 Pulsation3 = 1000
-            }, 10).ToList();
+            }, areaSize).ToList();
             // Stays at areaSize when all ten device slots are non-zero, so the shape loop then
             // covers every slot.
             int areaNum = areaSize;
