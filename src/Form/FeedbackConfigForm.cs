@@ -111,7 +111,7 @@ namespace FWOperator.Form
             {
                 // Coil 6 drives the flow-rate checkbox and coil 7 the pulsation checkbox. The
                 // array must hold at least 8 entries.
-                if (coils[6])
+                if (coils[(int)Coil.FlowTuneEnable])
                 {
                     FlowrateCheck.CheckState = CheckState.Checked;
                 }
@@ -120,7 +120,7 @@ namespace FWOperator.Form
                     FlowrateCheck.CheckState = CheckState.Unchecked;
                 }
 
-                if (coils[7])
+                if (coils[(int)Coil.PulsationTuneEnable])
                 {
                     PulsationCheck.CheckState = CheckState.Checked;
                 }
