@@ -201,7 +201,7 @@ namespace FWOperator.Form
             // 0. Every other combination shows FWO_411 and sends nothing.
             if (fwStatus.FlowState == FlowState.WAIT || fwStatus.FlowState == FlowState.ZERO_ADJUST)
             {
-                if (fwStatus.WingState == 0)
+                if (fwStatus.WingState == WingState.STOPPED)
                 {
 
                     try
