@@ -331,7 +331,7 @@ namespace FWOperator.Form
             {
                 FlowrateFBAlarmLabel.Text = ShowMessages.get("Warning_FMeterNotAttached");
             }
-            else if (FlowrateCheck.Checked && fwStatus.ModeId == 0)
+            else if (FlowrateCheck.Checked && fwStatus.ModeId == FWConnectorExt.FlashModeId)
             {
                 // ModeId 0 triggers the flush mode warning for either feedback.
                 FlowrateFBAlarmLabel.Text = ShowMessages.get("Warning_FlushMode");
@@ -349,7 +349,7 @@ namespace FWOperator.Form
             {
                 PulsationFBAlarmLabel.Text = ShowMessages.get("Warning_PSensorNotAttached");
             }
-            else if (PulsationCheck.Checked && fwStatus.ModeId == 0)
+            else if (PulsationCheck.Checked && fwStatus.ModeId == FWConnectorExt.FlashModeId)
             {
                 PulsationFBAlarmLabel.Text = ShowMessages.get("Warning_FlushMode");
             }
