@@ -304,7 +304,7 @@ namespace FWOperator.Form
 
             // A non-zero wing state also blocks saving, and shows the same message as a busy flow
             // state.
-            if (response.WingState != 0)
+            if (response.WingState != global::FW.FWConnector.WingState.STOPPED)
             {
                 MessageBox.Show(Messages.get("FWO_411"));
                 return;
