@@ -65,8 +65,8 @@ namespace FWOperator.Form
             
                 // Indexes 28 and 29 of the internal holding registers hold threshold and release;
                 // a shorter array throws here.
-                decimal threshold = regs[28];
-                decimal release = regs[29];
+                decimal threshold = regs[(int)FWConnectorExt.HoldingRegisterInternal.PULSATION_FINE_TUNED];
+                decimal release = regs[(int)FWConnectorExt.HoldingRegisterInternal.PULSATION_FINE_TUNED_RELEASE];
          
                 // A zero register switches the feature off; the controls keep their last values
                 // but are disabled, and the pulsation text is already updated.
