@@ -138,7 +138,7 @@ namespace FWOperator.Form
             {
                 // Holding register 8 holds the flow meter type code. Zero or an unknown code
                 // yields null, which is shown as the sensor being off.
-                var fmeter = this.getSensorType(this.FMeterTypes, holdRegs[8]);
+                var fmeter = this.getSensorType(this.FMeterTypes, holdRegs[(int)FWConnectorExt.HoldingRegisterInternal.EXT_FMETER]);
                 if (fmeter == null)
                 {
                     this.ExtFMeterCheckBox.CheckState = CheckState.Unchecked;
@@ -159,8 +159,8 @@ namespace FWOperator.Form
                 {
                     // Registers 9 to 12 hold the flow range in the same order that
                     // SaveButton_Click writes them to buf[1..4].
-                    if (item.UpperMilli == holdRegs[9] && item.UpperMicro == holdRegs[10]
-                        && item.LowerMilli == holdRegs[11] && item.LowerMicro == holdRegs[12])
+                    if (item.UpperMilli == holdRegs[(int)FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_UPPER_MILLI] && item.UpperMicro == holdRegs[(int)FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_UPPER_MICRO]
+                        && item.LowerMilli == holdRegs[(int)FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_LOWER_MILLI] && item.LowerMicro == holdRegs[(int)FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_LOWER_MICRO])
                     {
                         fmeterrating = item;
                         break;
@@ -198,7 +198,7 @@ namespace FWOperator.Form
 
                 // Register 15 holds the pressure sensor type code, and registers 23 and 24 hold
                 // its range.
-                var psensor = this.getSensorType(this.PSensorTypes, holdRegs[15]);
+                var psensor = this.getSensorType(this.PSensorTypes, holdRegs[(int)FWConnectorExt.HoldingRegisterInternal.EXT_PSENSOR]);
                 if (psensor == null)
                 {
                     this.ExtPSensorCheckBox.CheckState = CheckState.Unchecked;
