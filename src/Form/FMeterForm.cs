@@ -216,7 +216,7 @@ namespace FWOperator.Form
             if (FW.FWController.IsConnected)
             {
                 // An unknown code in register 8, zero included, is shown as an unused meter.
-                var currentFMeterType = getSensorType(FMeterTypes, holdRegs[8]);
+                var currentFMeterType = getSensorType(FMeterTypes, holdRegs[(int)FW.FWConnectorExt.HoldingRegisterInternal.EXT_FMETER]);
                 if (currentFMeterType == null)
                 {
                     this.ExtFMeterCheckBox.CheckState = Frm.CheckState.Unchecked;
@@ -236,10 +236,10 @@ namespace FWOperator.Form
                 var currentFMeterInfo = FMeterInfos[0];
                 foreach (var info in FMeterInfos)
                 {
-                    if (info.UpperMilli == holdRegs[9] &&
-                        info.UpperMicro == holdRegs[10] &&
-                        info.LowerMilli == holdRegs[11] &&
-                        info.LowerMicro == holdRegs[12])
+                    if (info.UpperMilli == holdRegs[(int)FW.FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_UPPER_MILLI] &&
+                        info.UpperMicro == holdRegs[(int)FW.FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_UPPER_MICRO] &&
+                        info.LowerMilli == holdRegs[(int)FW.FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_LOWER_MILLI] &&
+                        info.LowerMicro == holdRegs[(int)FW.FWConnectorExt.HoldingRegisterInternal.EXT_FMETER_RATING_LOWER_MICRO])
                     {
                         currentFMeterInfo = info;
                         break;
@@ -324,8 +324,8 @@ namespace FWOperator.Form
                 // to 12.
                 var setData = new ushort[]
                 {
-                    status.HoldingRegisterInternals[6],
-                    status.HoldingRegisterInternals[7],
+                    status.HoldingRegisterInternals[(int)FW.FWConnectorExt.HoldingRegisterInternal.FMETER_AVE_INTERVAL],
+                    status.HoldingRegisterInternals[(int)FW.FWConnectorExt.HoldingRegisterInternal.FMETER_AVE_COUNT],
                     new ushort(),
                     new ushort(),
                     new ushort(),
