@@ -123,7 +123,7 @@ namespace FWOperator.Form
       if (FWController.IsConnected)
       {
         // 外部圧センサー
-        var psensorConfig = getSensorType(PSensorTypes, (int)holdRegsInternal[15]);
+        var psensorConfig = getSensorType(PSensorTypes, (int)holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.EXT_PSENSOR]);
         // A type code of 0 or any code not in PSensorTypes is shown as "sensor off", matching the
         // 0 that SaveButton_Click writes when no type is selected.
         if (psensorConfig == null)
@@ -151,8 +151,8 @@ namespace FWOperator.Form
         PSensorRatingInfo sensorRating = PSensorInfos[0];
         foreach (PSensorRatingInfo r in PSensorInfos)
         {
-          if (r.Upper == holdRegsInternal[16] &&
-            r.Lower == holdRegsInternal[17])
+          if (r.Upper == holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.EXT_PSENSOR_RATING_UPPER] &&
+            r.Lower == holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.EXT_PSENSOR_RATING_LOWER])
           {
             sensorRating = r;
             break;
