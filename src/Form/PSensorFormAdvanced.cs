@@ -128,10 +128,10 @@ namespace FWOperator.Form
         {
             if (FWController.IsConnected)
             {
-                FormUtil.SetNumericUpDown(IntervalUpDown, holdRegsInternal[13]);
-                FormUtil.SetNumericUpDown(AverageCountUpDown, holdRegsInternal[14]);
+                FormUtil.SetNumericUpDown(IntervalUpDown, holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.PSENSOR_AVE_INTERVAL]);
+                FormUtil.SetNumericUpDown(AverageCountUpDown, holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.PSENSOR_AVE_COUNT]);
 
-                var type = getSensorType(PSensorTypes, holdRegsInternal[15]);
+                var type = getSensorType(PSensorTypes, holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.EXT_PSENSOR]);
                 if (type == null)
                 {
                     // An unknown type id, including 0, is shown as no sensor.
@@ -157,7 +157,7 @@ namespace FWOperator.Form
 
                 for (int i=0; i<PSensorInfos.Length; i++)
                 {
-                    if (PSensorInfos[i].Upper == holdRegsInternal[16] && PSensorInfos[i].Lower == holdRegsInternal[17])
+                    if (PSensorInfos[i].Upper == holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.EXT_PSENSOR_RATING_UPPER] && PSensorInfos[i].Lower == holdRegsInternal[(int)FWConnectorExt.HoldingRegisterInternal.EXT_PSENSOR_RATING_LOWER])
                     {
                         rating = PSensorInfos[i];
                         break;
