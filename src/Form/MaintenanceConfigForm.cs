@@ -58,8 +58,8 @@ namespace FWOperator.Form
                 // Registers 24 and 25 hold the detect and release thresholds; a zero or negative
                 // value in either one means flow-drop detection is off, so the check box is
                 // cleared instead of loading the spinners.
-                decimal deadStartFlowrate = regs[24];
-                decimal releaseFlowrate = regs[25];
+                decimal deadStartFlowrate = regs[(int)FWConnectorExt.HoldingRegisterInternal.FLOW_DECREASE];
+                decimal releaseFlowrate = regs[(int)FWConnectorExt.HoldingRegisterInternal.FLOW_DECREASE_RELEASE];
                 if (deadStartFlowrate<=0 || releaseFlowrate <= 0)
                 {
                     FlowDecreaseCheck.CheckState = CheckState.Unchecked;
@@ -89,7 +89,7 @@ namespace FWOperator.Form
                 // The count threshold is split across two registers in base 10000: high part times
                 // 10000 plus low part, e.g. regs[22]=12, regs[23]=3456 gives 123456. A zero total
                 // means the limit is disabled.
-                decimal rotationCountCriteria = (regs[22] * 10000) + (regs[23]);
+                decimal rotationCountCriteria = (regs[(int)FWConnectorExt.HoldingRegisterInternal.THRESHOLD_COUNT_H] * 10000) + (regs[(int)FWConnectorExt.HoldingRegisterInternal.THRESHOLD_COUNT_L]);
                 if (rotationCountCriteria == 0)
                 {
                     this.RotationCountCheck.CheckState = CheckState.Unchecked;
