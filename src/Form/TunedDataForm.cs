@@ -18,7 +18,7 @@ namespace FWOperator.Form
     /// </summary>
     public partial class TunedDataForm : System.Windows.Forms.Form
     {
-        private const int TUNED_DATA_COUNT = 11;
+        private const int TUNED_DATA_COUNT = FWConnectorExt.TunedDataCount;
 
         private static Logger logger = LogManager.GetCurrentClassLogger();
 
