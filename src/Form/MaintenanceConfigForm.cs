@@ -137,13 +137,13 @@ namespace FWOperator.Form
         /// </summary>
         private bool validate(ushort[] regs)
         {
-            bool flag = true;
+            bool result = true;
             if (regs[2] > regs[3])
             {
                 MessageBox.Show(Messages.get("FWO_483", regs[2].ToString(), regs[3].ToString()));
-                flag = false;
+                result = false;
             }
-            return flag;
+            return result;
         }
         private void FlowDecreaseCheck_CheckedChanged(object sender, EventArgs e)
         {
