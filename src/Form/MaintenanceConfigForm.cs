@@ -268,18 +268,18 @@ namespace FWOperator.Form
                     FWController.SetDeteriorationSync(regs);
                     // The confirmation text is built only after the write succeeds, so a Modbus
                     // failure skips it and the catch blocks report the error instead.
-                    string[] strArray = new string[3] { "Disabled", "Disabled", "Disabled" };
+                    string[] values = new string[3] { "Disabled", "Disabled", "Disabled" };
                     if (regs[0] != 0 || regs[1] != 0)
                     {
-                        strArray[0] = (regs[0] * 10000 + regs[1]).ToString();
+                        values[0] = (regs[0] * 10000 + regs[1]).ToString();
                     }
                     if (regs[2] != 0 && regs[3] != 0)
                     {
-                        strArray[1] = regs[2].ToString();
-                        strArray[2] = regs[3].ToString();
+                        values[1] = regs[2].ToString();
+                        values[2] = regs[3].ToString();
                     }
-                    MessageBox.Show(Messages.get("FWO_403", strArray[0], strArray[1], strArray[2]));
-                    logger.Info(Messages.get("FWO_403", strArray[0], strArray[1], strArray[2]));
+                    MessageBox.Show(Messages.get("FWO_403", values[0], values[1], values[2]));
+                    logger.Info(Messages.get("FWO_403", values[0], values[1], values[2]));
                 }
                 catch (ModbusDataLinkException exp)
                 {
