@@ -253,14 +253,14 @@ namespace FWOperator.Form
                         configs[4] = (ushort)info.Lower;
 
                         FWController.SetPSensorConfigsSyncAll(configs);
-                        var t = "Disabled";
+                        var typeText = "Disabled";
                         if (ExtPSensorTypeCombo.SelectedItem != null)
                         {
-                            t = ExtPSensorTypeCombo.SelectedItem.ToString();
+                            typeText = ExtPSensorTypeCombo.SelectedItem.ToString();
                         }
 
-                        MessageBox.Show(Messages.get("FWO_405", t));
-                        logger.Info(Messages.get("FWO_405", t));
+                        MessageBox.Show(Messages.get("FWO_405", typeText));
+                        logger.Info(Messages.get("FWO_405", typeText));
 
                     }
                     catch (ModbusDataLinkException ex)
