@@ -225,7 +225,7 @@ namespace FWOperator.Form
 
                         // The five values are written in this order: interval, average count, type
                         // id, upper, lower. This matches the register order read in refreshView.
-                        ushort[] configs = new ushort[5 + 0];
+                        ushort[] configs = new ushort[5];
                         configs[0] = (ushort)IntervalUpDown.Value;
                         configs[1] = (ushort)AverageCountUpDown.Value;
 
