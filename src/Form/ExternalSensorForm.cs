@@ -284,17 +284,17 @@ namespace FWOperator.Form
                 MessageBox.Show(Messages.get("FWO_406"));
                 logger.Info(Messages.get("FWO_406"));
             }
-            catch (ModbusDataLinkException me1)
+            catch (ModbusDataLinkException ex)
             {
                 // Link-level failures show the transport message. Device-side rejections below
                 // show the function and exception codes instead.
-                MessageBox.Show(Messages.get("FWO_204", me1.Message));
-                logger.Info(me1, Messages.get("FWO_204", me1.Message));
+                MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                logger.Info(ex, Messages.get("FWO_204", ex.Message));
             }
-            catch (ModbusApplicationException me2)
+            catch (ModbusApplicationException ex)
             {
-                MessageBox.Show(Messages.get("FWO_220", me2.FunctionCode.ToString(), me2.ExceptionCode.ToString()));
-                logger.Warn(me2, Messages.get("FWO_220", me2.FunctionCode.ToString(), me2.ExceptionCode.ToString()));
+                MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
             }
         }
 
@@ -379,15 +379,15 @@ namespace FWOperator.Form
                         MessageBox.Show(Messages.get("FWO_405", fmstr, psstr));
                         logger.Info(Messages.get("FWO_405", fmstr, psstr));
                     }
-                    catch (ModbusDataLinkException me1)
+                    catch (ModbusDataLinkException ex)
                     {
-                        MessageBox.Show(Messages.get("FWO_204", me1.Message));
-                        logger.Info(me1, Messages.get("FWO_204", me1.Message));
+                        MessageBox.Show(Messages.get("FWO_204", ex.Message));
+                        logger.Info(ex, Messages.get("FWO_204", ex.Message));
                     }
-                    catch (ModbusApplicationException me2)
+                    catch (ModbusApplicationException ex)
                     {
-                        MessageBox.Show(Messages.get("FWO_220", me2.FunctionCode.ToString(), me2.ExceptionCode.ToString()));
-                        logger.Warn(me2, Messages.get("FWO_220", me2.FunctionCode.ToString(), me2.ExceptionCode.ToString()));
+                        MessageBox.Show(Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
+                        logger.Warn(ex, Messages.get("FWO_220", ex.FunctionCode.ToString(), ex.ExceptionCode.ToString()));
                     }
                 }
                 else
