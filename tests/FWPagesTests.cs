@@ -12,10 +12,10 @@ using Xunit;
 namespace FWOperator.Tests
 {
     /// <summary>
-    /// The settings pages Mode, Stable, Maintenance, Safety and Other, hosted as ConfigForm hosts
-    /// them, against the device stand-in.
+    /// The settings pages under the FW node, Mode, Stable, Maintenance, Safety and Other, hosted as
+    /// ConfigForm hosts them, against the device stand-in.
     /// </summary>
-    public class ModeStableMaintenanceSafetyOtherPagesTests : IDisposable
+    public class FWPagesTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
