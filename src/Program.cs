@@ -59,29 +59,29 @@ namespace FWOperator
             }
             catch (FileNotFoundException ex)
             {
-                MessageBox.Show(Messages.@get("FWO_145"));
-                logger.Error(ex, Messages.@get("FWO_145"));
+                MessageBox.Show(Messages.get("FWO_145"));
+                logger.Error(ex, Messages.get("FWO_145"));
                 Application.Exit();
                 return;
             }
             catch (XmlException ex)
             {
-                MessageBox.Show(Messages.@get("FWO_146"));
-                logger.Error(ex, Messages.@get("FWO_146"));
+                MessageBox.Show(Messages.get("FWO_146"));
+                logger.Error(ex, Messages.get("FWO_146"));
                 Application.Exit();
                 return;
             }
             catch (System.Xml.Schema.XmlSchemaValidationException ex)
             {
-                MessageBox.Show(Messages.@get("FWO_146"));
-                logger.Error(ex, Messages.@get("FWO_146"));
+                MessageBox.Show(Messages.get("FWO_146"));
+                logger.Error(ex, Messages.get("FWO_146"));
                 Application.Exit();
                 return;
             }
             catch (IOException ex)
             {
-                MessageBox.Show(Messages.@get("FWO_147"));
-                logger.Error(ex, Messages.@get("FWO_147"));
+                MessageBox.Show(Messages.get("FWO_147"));
+                logger.Error(ex, Messages.get("FWO_147"));
                 Application.Exit();
                 return;
             }
