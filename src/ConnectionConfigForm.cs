@@ -64,8 +64,8 @@ namespace FWOperator
             // 外部ポートがないならば、エラー
             if (!isInConfigForm && portNames.Length < 1)
             {
-                MessageBox.Show(Messages.@get("FWO_205"));
-                logger.Info(Messages.@get("FWO_205"));
+                MessageBox.Show(Messages.get("FWO_205"));
+                logger.Info(Messages.get("FWO_205"));
                 this.Close();
                 return;
             }
@@ -145,8 +145,8 @@ namespace FWOperator
             {
                 // A save failure is reported here; ConnectButton_Click still connects with the
                 // settings, and SaveButton_Click shows no success.
-                MessageBox.Show(Messages.@get("FWO_141"));
-                logger.Error(ex, Messages.@get("FWO_141"));
+                MessageBox.Show(Messages.get("FWO_141"));
+                logger.Error(ex, Messages.get("FWO_141"));
                 return false;
             }
         }
@@ -156,8 +156,8 @@ namespace FWOperator
         {
             if (saveConfig())
             {
-                logger.Info(Messages.@get("FWO_144"));
-                MessageBox.Show(Messages.@get("FWO_144"));
+                logger.Info(Messages.get("FWO_144"));
+                MessageBox.Show(Messages.get("FWO_144"));
             }
         }
 
@@ -189,13 +189,13 @@ namespace FWOperator
             }
             catch (ModbusDataLinkException dex)
             {
-                MessageBox.Show(Messages.@get("FWO_202", dex.Message));
-                logger.Info(dex, Messages.@get("FWO_202", dex.Message));
+                MessageBox.Show(Messages.get("FWO_202", dex.Message));
+                logger.Info(dex, Messages.get("FWO_202", dex.Message));
             }
             catch (ModbusApplicationException mex)
             {
-                MessageBox.Show(Messages.@get("FWO_220", mex.FunctionCode.ToString(), mex.ExceptionCode.ToString()));
-                logger.Warn(mex, Messages.@get("FWO_220", mex.FunctionCode.ToString(), mex.ExceptionCode.ToString()));
+                MessageBox.Show(Messages.get("FWO_220", mex.FunctionCode.ToString(), mex.ExceptionCode.ToString()));
+                logger.Warn(mex, Messages.get("FWO_220", mex.FunctionCode.ToString(), mex.ExceptionCode.ToString()));
             }
             catch (IncompatibleVersionException vex)
             {
@@ -204,8 +204,8 @@ namespace FWOperator
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Messages.@get("FWO_190", ex.Message));
-                logger.Warn(ex, Messages.@get("FWO_190", ex.Message));
+                MessageBox.Show(Messages.get("FWO_190", ex.Message));
+                logger.Warn(ex, Messages.get("FWO_190", ex.Message));
             }
         }
     }
