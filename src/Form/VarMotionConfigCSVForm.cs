@@ -19,7 +19,7 @@ namespace FWOperator.Form
     /// </summary>
     public partial class VarMotionConfigCSVForm : System.Windows.Forms.Form
     {
-        private const int VAR_MOTION_CONFIG_COUNT = 8;
+        private const int VAR_MOTION_CONFIG_COUNT = FWConnectorExt.VarMotionConfigCount;
 
         private static Logger logger = LogManager.GetCurrentClassLogger();
 
