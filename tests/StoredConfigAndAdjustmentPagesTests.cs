@@ -32,33 +32,6 @@ namespace FWOperator.Tests
             Assert.True(grid.EndEdit());
         }
 
-        /// <summary>
-        /// Runs the action, answering each message box with OK; returns their texts.
-        /// </summary>
-        private static List<string> AnsweringOK(Action action)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var box in Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return texts;
-        }
-
         [Fact]
         public void SpeedConfigPageSavesAnEditedSignedConstB()
         {
@@ -182,7 +155,7 @@ namespace FWOperator.Tests
                 // as FolderButton leaves it: the chosen folder without a separator at its end
                 TestEnv.Field<TextBox>(page, "FolderTextBox").Text = folder;
                 var store = page.GetType().GetMethod("StoreButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.Equal(new[] { "保存しました" }, AnsweringOK(() => store.Invoke(page, new object[] { null, EventArgs.Empty })));
+                Assert.Equal(new[] { "保存しました" }, TestEnv.MessagesShownBy(() => store.Invoke(page, new object[] { null, EventArgs.Empty }), true));
                 foreach (var name in new[] { "Preset", "ModeConfig", "Speed", "VarMotionConfig", "TunedData", "Params", "ExtParams" })
                 {
                     Assert.True(File.Exists(Path.Combine(folder, name + ".csv")), name);
@@ -191,7 +164,7 @@ namespace FWOperator.Tests
 
                 device.Set("ihr 1090 = 5");
                 var read = page.GetType().GetMethod("ReadButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                var texts = AnsweringOK(() => read.Invoke(page, new object[] { null, EventArgs.Empty }));
+                var texts = TestEnv.MessagesShownBy(() => read.Invoke(page, new object[] { null, EventArgs.Empty }), true);
                 Assert.Equal("読み込みました", texts.Last());
                 Assert.Equal("読み込み成功", TestEnv.Field<Label>(page, "TunedDataStateLabel").Text);
                 Assert.Equal(77, TunedDataForm.LoadParams()[10].Id);

@@ -36,10 +36,10 @@ namespace FWOperator.Tests
         }
 
         /// <summary>
-        /// Runs the action, closing each message box it shows as a person would; returns their
-        /// texts.
+        /// Runs the action, closing each message box it shows as a person would, or answering it
+        /// with OK; returns their texts.
         /// </summary>
-        public static List<string> MessagesShownBy(Action action)
+        public static List<string> MessagesShownBy(Action action, bool answeringOK = false)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -49,7 +49,14 @@ namespace FWOperator.Tests
                 {
                     // Mono's message box keeps its text in this field
                     texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
-                    box.Close();
+                    if (answeringOK)
+                    {
+                        box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                    else
+                    {
+                        box.Close();
+                    }
                 }
             };
             timer.Start();
